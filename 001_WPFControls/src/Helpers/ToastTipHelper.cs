@@ -11,7 +11,7 @@ namespace WPFControls.Helpers
     {
         public static void ShowMsg(string tip, Window win = null)
         {
-            ToastTipWindow window = new ToastTipWindow(tip, null);
+            ToastTipWindow window = new ToastTipWindow(tip, win);
             window.Show();
         }
     }

@@ -465,10 +465,11 @@ namespace WPFControls.Controls.Panel
       int itemCountInOneLine = Math.Max((int)(ViewportWidth / ItemWidth), 1);
       // Integer division gives the row. Subtracting half the viewport and adding half a row aims
       // that row at the viewport middle. Example: index 9, 4 per row, height 20, viewport 50 gives
-      // 40 - 25 + 10 = 25 before the next step. SetVerticalOffset clamps results near either end.
+      // 40 - 25 + 10 = 25, and aligning to a row head takes it to 20. SetVerticalOffset clamps
+      // results near either end.
       double Offset = index / itemCountInOneLine * ItemHeight - ViewportHeight / 2;
       Offset += ItemHeight / 2;//item的高度的中间
-      Offset += Math.Abs(Offset) % ItemHeight;//对齐到某一行的头
+      Offset -= Math.Abs(Offset) % ItemHeight;//对齐到某一行的头
       SetVerticalOffset(Offset);
       this.ScrollOwner.InvalidateScrollInfo();
     }

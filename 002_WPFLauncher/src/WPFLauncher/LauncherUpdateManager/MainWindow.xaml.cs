@@ -9,7 +9,6 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using WPFLauncher.Util;
 using System.Threading;
-using NCompute;
 using WPFLauncher.Manager;
 
 namespace WPFLauncher.LauncherUpdateManager

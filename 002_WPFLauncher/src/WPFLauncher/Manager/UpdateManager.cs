@@ -729,7 +729,7 @@ namespace WPFLauncher.Manager
             ProcessStartInfo processStart = new ProcessStartInfo(patchPath);
             // Silent installer flags. main_update is the same word CheckUpdate checks to skip its
             // dialog.
-            processStart.Arguments = "/silent /verisilent /norestart /nocancel main_update";
+            processStart.Arguments = "/silent /VERYSILENT /norestart /nocancel main_update";
             processStart.CreateNoWindow = true;
 
             try
@@ -790,7 +790,7 @@ namespace WPFLauncher.Manager
                 {
                     if (!FileHandler.CopyDir(fileDir, m_launcherTemp + FileHandler.GetFileName(fileDir)))
                     {
-                        OnError(UpdateManagerDefine.ERROR_INSTALL, String.Format("文件复制出错！{0} {1}", fileDir, m_laucherPosition + FileHandler.GetFileName(fileDir)));
+                        OnError(UpdateManagerDefine.ERROR_INSTALL, String.Format("文件复制出错！{0} {1}", fileDir, m_launcherTemp + FileHandler.GetFileName(fileDir)));
                         return false;
                     }
                 }
@@ -798,7 +798,7 @@ namespace WPFLauncher.Manager
                 {
                     if (!FileHandler.CopyFile(fileDir, m_launcherTemp + FileHandler.GetFileName(fileDir)))
                     {
-                        OnError(UpdateManagerDefine.ERROR_INSTALL, String.Format("文件复制出错！{0} {1}", fileDir, m_laucherPosition + FileHandler.GetFileName(fileDir)));
+                        OnError(UpdateManagerDefine.ERROR_INSTALL, String.Format("文件复制出错！{0} {1}", fileDir, m_launcherTemp + FileHandler.GetFileName(fileDir)));
                         return false;
                     }
                 }

@@ -1,4 +1,5 @@
 using System;
+using GalaSoft.MvvmLight.Messaging;
 
 namespace WPFLauncher.Messaging
 {

@@ -99,7 +99,7 @@ namespace TALTENIA.MineCraftController
 
                     // The path is relative, so it resolves against the current directory. If the
                     // data folder is missing this throws, and the message box shows the error.
-                    fw = new System.IO.StreamWriter("data\\ram.ini");
+                    fw = new System.IO.StreamWriter("data/ram.ini");
 
                     for (int i3 = 0; i3 < ly4.Items.Count; i3++)
                     {
@@ -137,7 +137,7 @@ namespace TALTENIA.MineCraftController
             try
             {
 
-                fw = new System.IO.StreamWriter("data\\language.ini");
+                fw = new System.IO.StreamWriter("data/language.ini");
 
                 for (int i3 = 0; i3 < ly4.Items.Count; i3++)
                 {
@@ -169,7 +169,7 @@ namespace TALTENIA.MineCraftController
             try
             {
 
-                fw = new System.IO.StreamWriter("data\\language.ini");
+                fw = new System.IO.StreamWriter("data/language.ini");
 
                 for (int i3 = 0; i3 < ly4.Items.Count; i3++)
                 {
@@ -359,9 +359,9 @@ namespace TALTENIA.MineCraftController
             bool ret = true;
             try
             {
-                // A trailing backslash lets the names below be appended by plain concatenation.
-                SourcePath = SourcePath.EndsWith(@"\") ? SourcePath : SourcePath + @"\";
-                DestinationPath = DestinationPath.EndsWith(@"\") ? DestinationPath : DestinationPath + @"\";
+                // A trailing slash lets the names below be appended by plain concatenation.
+                SourcePath = SourcePath.EndsWith("/") ? SourcePath : SourcePath + "/";
+                DestinationPath = DestinationPath.EndsWith("/") ? DestinationPath : DestinationPath + "/";
 
                 if (System.IO.Directory.Exists(SourcePath))
                 {

@@ -7,14 +7,7 @@ using System.Threading;
 using System.Text;
 using System.Net;
 using System.Drawing.Printing;
-using Substrate;
-using Substrate.Entities;
 using Substrate.Nbt;
-using System.Text;
-using System.Windows.Forms;
-using Substrate;
-using Substrate.Operations;
-using System.IO;
 
  
 namespace TALTENIA.MineCraftController
@@ -49,7 +42,7 @@ private int MaxButtonsPerPage = 12;
             try
             {
                 Directory.CreateDirectory("world");
-                Directory.CreateDirectory("world\\players");
+                Directory.CreateDirectory("world/players");
             }
             catch
             {
@@ -94,7 +87,6 @@ private int MaxButtonsPerPage = 12;
                          sw.WriteLine(Convert.ToString(listBox7.Items[forerikkk485]));
                      }
                      sw.Close();
-                     Launch();
                  }
                  catch
                  {
@@ -105,7 +97,7 @@ private int MaxButtonsPerPage = 12;
                  try
             {
                 Directory.CreateDirectory("world");
-                Directory.CreateDirectory("world\\players");
+                Directory.CreateDirectory("world/players");
             }
             catch
             {
@@ -148,6 +140,8 @@ private int MaxButtonsPerPage = 12;
                         MessageBox.Show("Minecraft Server Yöneticisi Üyelik Adınız Yanlış. Lütfen Doğru Giriş Yapın. (Your Mİnecraft Server Manager username is incorrect. Please retry )", "Üyelik Sistemi Hata", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         Form sifequc = new MCS.Yoneticisi3.Form7();
                         sifequc.Show();
+                        username.Text = "Giriş Yapınız";
+                        tabControl2.Enabled = false;
                     }
                     try
                     {
@@ -238,7 +232,7 @@ private int MaxButtonsPerPage = 12;
                 Label dil = new Label();
                 try
                 {
-                    StreamReader sr1 = new StreamReader("data\\language.ini");
+                    StreamReader sr1 = new StreamReader("data/language.ini");
                     string line;
 
                     while ((line = sr1.ReadLine()) != null)
@@ -260,7 +254,7 @@ private int MaxButtonsPerPage = 12;
                     try
             {
 
-                string user = "data\\ing.ini";
+                string user = "data/ing.ini";
                 StreamReader sr2 = new StreamReader(user);
                 string b1 = sr2.ReadLine();
                 string b2 = sr2.ReadLine();
@@ -438,7 +432,7 @@ radioButton21.Text = falsce;
                  
                 try
                 {
-                    string user = "data\\ram.ini";
+                    string user = "data/ram.ini";
                     StreamReader sr1 = new StreamReader(user);
                     ram.Text = sr1.ReadLine();
                     sr1.Close();
@@ -558,7 +552,7 @@ radioButton21.Text = falsce;
                 #region dosya yapma
                 //Dosya yaz
                 // Dosyaya yazma kısmı
-                Directory.CreateDirectory("data\\kayit");
+                Directory.CreateDirectory("data/kayit");
                 DateTime now = System.DateTime.Today;
                 int day = now.DayOfYear;
                 string currentdate = now.ToShortDateString();
@@ -629,7 +623,7 @@ radioButton21.Text = falsce;
                     bukkitoff.Visible = true;
 
                 }
-                if (File.Exists("world\\uid.dat"))
+                if (File.Exists("world/uid.dat"))
                 {
                     worldon.Visible = true;
                     worldoff.Visible = false;
@@ -876,7 +870,7 @@ radioButton21.Text = falsce;
                 FileInfo[] filelist;
                 try
                 {
-                    string DirectoryLocation = "plugins\\";
+                    string DirectoryLocation = "plugins/";
                     listBox1.Items.Clear();
 
                     // Directory tanımı
@@ -907,14 +901,14 @@ radioButton21.Text = falsce;
                     try
                     {
                         Directory.CreateDirectory("plugins");
-                        Directory.CreateDirectory("plugins\\pasif");
+                        Directory.CreateDirectory("plugins/pasif");
                     }
                     catch
                     {
 
 
                     }
-                    string DirectoryLocation = "plugins\\pasif\\";
+                    string DirectoryLocation = "plugins/pasif/";
                     listBox1.Items.Clear();
 
                     // Directory tanımı
@@ -938,6 +932,12 @@ radioButton21.Text = falsce;
                 {
                 }
 #endregion
+                // İlk çalıştırma: varsayılan server.properties yazıldıysa sunucu, dünya klasörü,
+                // sunucu nesnesi ve sürüm kontrolü hazır olduktan sonra en sonda başlatılır.
+                if (listBox7.Items.Count > 0)
+                {
+                    Launch();
+                }
 
             }
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)

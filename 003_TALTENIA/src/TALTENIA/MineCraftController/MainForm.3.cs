@@ -492,10 +492,11 @@ namespace TALTENIA.MineCraftController
         {
             try
             {
-                if (FullLogBox.InvokeRequired)
+                if (InvokeRequired)
                 {
                     // Output arrives from the server on another thread, so the call is marshalled
-                    // onto the UI thread before touching the text boxes.
+                    // onto the UI thread before touching the text boxes. The form is asked, not the
+                    // log box, whose handle may not exist yet while its tab has not been shown.
                     Invoke(new SetOutputTextCallback(SetOutputText), new object[] { AText });
                 }
                 else

@@ -245,7 +245,7 @@ namespace TALTENIA.MineCraftController
             bukkitoff.Visible = true;
         }
 
-        if (global::System.IO.File.Exists("world\\uid.dat"))
+        if (global::System.IO.File.Exists("world/uid.dat"))
         {
             worldon.Visible = true;
             worldoff.Visible = false;
@@ -499,7 +499,7 @@ namespace TALTENIA.MineCraftController
             
             try
             {
-                string path="plugins\\";
+                string path="plugins/";
                 listBox1.Items.Clear();
                 global::System.IO.DirectoryInfo n = new global::System.IO.DirectoryInfo(path);
 				global::System.IO.FileInfo[] files = n.GetFiles();
@@ -524,7 +524,7 @@ namespace TALTENIA.MineCraftController
             {
                 // Make sure the required directories exist
                 global::System.IO.Directory.CreateDirectory("plugins");
-                global::System.IO.Directory.CreateDirectory("plugins\\pasif");
+                global::System.IO.Directory.CreateDirectory("plugins/pasif");
             }
             catch
             {
@@ -533,7 +533,7 @@ namespace TALTENIA.MineCraftController
 
             try
             {
-                string path="plugins\\pasif\\";
+                string path="plugins/pasif/";
 				listBox1.Items.Clear();
 				global::System.IO.DirectoryInfo n = new global::System.IO.DirectoryInfo(path);
 				global::System.IO.FileInfo[] files = n.GetFiles();
@@ -610,7 +610,7 @@ namespace TALTENIA.MineCraftController
             }
 
 
-            if(global::System.IO.File.Exists("world\\uid.dat"))
+            if(global::System.IO.File.Exists("world/uid.dat"))
             {
                 worldon.Visible = true;
                 worldoff.Visible = false;
@@ -629,7 +629,7 @@ namespace TALTENIA.MineCraftController
             try
             {
 
-                global::System.Diagnostics.Process.Start("bin\\minecraftsp.exe");
+                global::System.Diagnostics.Process.Start("bin/minecraftsp.exe");
             }
             catch
             {
@@ -643,7 +643,7 @@ namespace TALTENIA.MineCraftController
             {
                 // Make sure the required directories exist
                 global::System.IO.Directory.CreateDirectory("plugins");
-                global::System.IO.Directory.CreateDirectory("plugins\\pasif");
+                global::System.IO.Directory.CreateDirectory("plugins/pasif");
             }
             catch
             {
@@ -654,12 +654,12 @@ namespace TALTENIA.MineCraftController
             {
               
                 string plug = this.listBox5.SelectedItem.ToString();
-                global::System.IO.File.Copy("plugins\\pasif\\"+ plug, "plugins\\" + plug);
+                global::System.IO.File.Copy("plugins/pasif/"+ plug, "plugins/" + plug);
                 listBox5.Items.Remove(plug);
                 listBox4.Items.Add(plug);
                 
 
-                global::System.IO.File.Delete("plugins\\pasif\\" + plug);
+                global::System.IO.File.Delete("plugins/pasif/" + plug);
               
                 
                 
@@ -667,23 +667,23 @@ namespace TALTENIA.MineCraftController
                             
 
                                         
-                global::System.IO.File.Delete("plugins\\pasif\\"+ plug);
+                global::System.IO.File.Delete("plugins/pasif/"+ plug);
                                         
 
                                          
-                global::System.IO.File.Delete("plugins\\pasif\\"+ plug);
+                global::System.IO.File.Delete("plugins/pasif/"+ plug);
                                         
 
                                               
-                global::System.IO.File.Delete("plugins\\pasif\\"+ plug);
+                global::System.IO.File.Delete("plugins/pasif/"+ plug);
                                         
 
                                               
-                global::System.IO.File.Delete("plugins\\pasif\\"+ plug);
+                global::System.IO.File.Delete("plugins/pasif/"+ plug);
                                         
 
                                               
-                 global::System.IO.File.Delete("plugins\\pasif\\"+ plug);
+                 global::System.IO.File.Delete("plugins/pasif/"+ plug);
                                         
             }
             catch
@@ -699,7 +699,7 @@ namespace TALTENIA.MineCraftController
             {
                 // Make sure the required directories exist
                 global::System.IO.Directory.CreateDirectory("plugins");
-                global::System.IO.Directory.CreateDirectory("plugins\\pasif");
+                global::System.IO.Directory.CreateDirectory("plugins/pasif");
             }
             catch
             {
@@ -710,32 +710,32 @@ namespace TALTENIA.MineCraftController
             {
               
                 string plug = this.listBox4.SelectedItem.ToString();
-                global::System.IO.File.Copy("plugins\\"+ plug,"plugins\\pasif\\" + plug);
+                global::System.IO.File.Copy("plugins/"+ plug,"plugins/pasif/" + plug);
                 listBox4.Items.Remove(plug);
                 listBox5.Items.Add(plug);
 
                                  ///PASİFE ÇEKİYOR
-                global::System.IO.File.Delete("plugins\\" + plug);
+                global::System.IO.File.Delete("plugins/" + plug);
                
                
                                   
-                global::System.IO.File.Delete("plugins\\"+ plug);
+                global::System.IO.File.Delete("plugins/"+ plug);
                                         
 
                                          
-                global::System.IO.File.Delete("plugins\\"+ plug);
+                global::System.IO.File.Delete("plugins/"+ plug);
                                         
 
                                               
-                global::System.IO.File.Delete("plugins\\"+ plug);
+                global::System.IO.File.Delete("plugins/"+ plug);
                                         
 
                                               
-                global::System.IO.File.Delete("plugins\\"+ plug);
+                global::System.IO.File.Delete("plugins/"+ plug);
                                         
 
                                               
-                 global::System.IO.File.Delete("plugins\\"+ plug);
+                 global::System.IO.File.Delete("plugins/"+ plug);
                                         
                
             }
@@ -752,7 +752,7 @@ namespace TALTENIA.MineCraftController
                 string plug = this.listBox5.SelectedItem.ToString();
                               
                                 
-                                global::System.IO.File.Delete("plugins\\pasif\\" + plug);
+                                global::System.IO.File.Delete("plugins/pasif/" + plug);
                                 listBox5.Items.Remove(plug);
 
             }
@@ -836,9 +836,9 @@ namespace TALTENIA.MineCraftController
              global::System.IO.Directory.CreateDirectory("backup");
              // Copy the directories
 
-             bool Results1 = CopyDirectory("world\\", "backup\\world", true);
-             bool Results2 = CopyDirectory("world_nether\\", "backup\\world_nether", true);
-             bool Results3 = CopyDirectory("world_the_end\\", "backup\\world_the_end", true);
+             bool Results1 = CopyDirectory("world/", "backup/world", true);
+             bool Results2 = CopyDirectory("world_nether/", "backup/world_nether", true);
+             bool Results3 = CopyDirectory("world_the_end/", "backup/world_the_end", true);
 
          }
          catch 
@@ -882,7 +882,7 @@ namespace TALTENIA.MineCraftController
             {
                 //First Time Create Worlds
                 global::System.IO.Directory.CreateDirectory("world");
-                global::System.IO.Directory.CreateDirectory("world\\players");
+                global::System.IO.Directory.CreateDirectory("world/players");
             }
             catch
             {
@@ -944,7 +944,7 @@ namespace TALTENIA.MineCraftController
                 try
                 {
                 global::System.IO.Directory.CreateDirectory("world");
-                global::System.IO.Directory.CreateDirectory("world\\players");
+                global::System.IO.Directory.CreateDirectory("world/players");
                 }
                 catch
                 {

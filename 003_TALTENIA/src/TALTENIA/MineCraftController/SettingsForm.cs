@@ -1135,7 +1135,7 @@ namespace TALTENIA.MineCraftController
 			// The "0" format writes the decimal as a whole number, e.g. 25565m becomes "25565".
 			Settings["server-port"] = ServerPortBox.Value.ToString("0");
 			Settings["difficulty"] = DifficultyBox.Value.ToString("0");
-			Settings["game-mode"] = GameModeBox.Value.ToString("0");
+			Settings["gamemode"] = GameModeBox.Value.ToString("0");
 			Settings["max-players"] = MaxPlayersBox.Value.ToString("0");
 			Settings["view-distance"] = ViewDistanceBox.Value.ToString("0");
 			Settings["level-type"] = (string)LevelTypeBox.SelectedItem;
@@ -1167,7 +1167,7 @@ namespace TALTENIA.MineCraftController
 					// throw.
 					ServerPortBox.Value = int.Parse(Settings["server-port"] ?? ServerPortBox.Value.ToString());
 					DifficultyBox.Value = int.Parse(Settings["difficulty"] ?? DifficultyBox.Value.ToString());
-					GameModeBox.Value = int.Parse(Settings["game-mode"] ?? GameModeBox.Value.ToString());
+					GameModeBox.Value = int.Parse(Settings["gamemode"] ?? GameModeBox.Value.ToString());
 					MaxPlayersBox.Value = int.Parse(Settings["max-players"] ?? MaxPlayersBox.Value.ToString());
 					ViewDistanceBox.Value = int.Parse(Settings["view-distance"] ?? ViewDistanceBox.Value.ToString());
 					// Only "DEFAULT" or "FLAT" can be selected; any other stored text leaves the

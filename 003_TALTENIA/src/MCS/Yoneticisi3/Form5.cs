@@ -1,0 +1,31 @@
+using System;
+using System.Windows.Forms;
+
+namespace MCS.Yoneticisi3
+{
+    public class Form5 : Form
+    {
+        public Form5()
+        {
+            InitializeComponent();
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Form5
+            // 
+            this.BackgroundImage = global::MCS.Yoneticisi3.Properties.Resources.arkaplan;
+            this.ClientSize = new System.Drawing.Size(400, 300);
+            this.Name = "Form5";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Minecraft Server Yöneticisi";
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
