@@ -918,7 +918,7 @@ namespace TALTENIA.MineCraftController
             this.label52.Text = "Çalışma Süresi:";
             // gun
             this.gun.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            this.gun.Location = new System.Drawing.Point(110, 97);
+            this.gun.Location = new System.Drawing.Point(166, 97);
             this.gun.Name = "gun";
             this.gun.Size = new System.Drawing.Size(24, 15);
             this.gun.Text = "0";
@@ -929,7 +929,7 @@ namespace TALTENIA.MineCraftController
             this.label67.Text = "gün";
             // saat
             this.saat.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            this.saat.Location = new System.Drawing.Point(166, 97);
+            this.saat.Location = new System.Drawing.Point(226, 97);
             this.saat.Name = "saat";
             this.saat.Size = new System.Drawing.Size(24, 15);
             this.saat.Text = "0";
@@ -940,7 +940,7 @@ namespace TALTENIA.MineCraftController
             this.label42.Text = "saat";
             // dak
             this.dak.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            this.dak.Location = new System.Drawing.Point(226, 97);
+            this.dak.Location = new System.Drawing.Point(282, 97);
             this.dak.Name = "dak";
             this.dak.Size = new System.Drawing.Size(24, 15);
             this.dak.Text = "0";
@@ -953,11 +953,12 @@ namespace TALTENIA.MineCraftController
             this.label69.AutoSize = true;
             this.label69.Location = new System.Drawing.Point(310, 97);
             this.label69.Name = "label69";
-            this.label69.Text = "Devir:";
+            this.label69.Text = "saniye";
             // gunler
-            this.gunler.Location = new System.Drawing.Point(355, 97);
+            this.gunler.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.gunler.Location = new System.Drawing.Point(110, 97);
             this.gunler.Name = "gunler";
-            this.gunler.Size = new System.Drawing.Size(40, 15);
+            this.gunler.Size = new System.Drawing.Size(24, 15);
             this.gunler.Text = "0";
             // label51
             this.label51.AutoSize = true;
@@ -2395,7 +2396,7 @@ namespace TALTENIA.MineCraftController
             this.label49.AutoSize = true;
             this.label49.Location = new System.Drawing.Point(8, 594);
             this.label49.Name = "label49";
-            this.label49.Text = "Eklentiler plugins klasöründen, pasif olanlar plugins\\pasif klasöründen okunur.";
+            this.label49.Text = "Eklentiler plugins klasöründen, pasif olanlar plugins/pasif klasöründen okunur.";
             // TheFolderBrowserDialog
             this.TheFolderBrowserDialog.HelpRequest += new System.EventHandler(this.TheFolderBrowserDialog_HelpRequest);
             // kickToolStripMenuItem

@@ -100,11 +100,9 @@ namespace TALTENIA.MineCraftController
                 return true;
             }
             SendCommand("stop");
-            if (ServerProcess.WaitForExit(60000))
-            {
-                // Waits until the last output lines have been passed on.
-                ServerProcess.WaitForExit();
-            }
+            // The timed wait only: the untimed one also waits for the last output lines, which the
+            // form hands to its own thread, so called from that thread it would never return.
+            ServerProcess.WaitForExit(60000);
             return !ServerRunning;
         }
 
