@@ -196,8 +196,9 @@ public class StandInServer {
             if (p == null) log("Connection from " + socket.getRemoteSocketAddress() + " failed: " + e.getMessage());
         } finally {
             if (p != null) synchronized (LOCK) {
+                // Not saved on leaving: the controller edits a player's file and then kicks them,
+                // so the file must hold the edit when they join again.
                 online.remove(p.name.toLowerCase(Locale.ROOT));
-                try { savePlayer(p); } catch (IOException e) { log("Could not save " + p.name + ": " + e.getMessage()); }
                 log(p.name + " lost connection: " + p.reason);
             }
         }

@@ -94,7 +94,12 @@ namespace MCS.Yoneticisi3.Tests
         static void NewThread()
         {
             BlockingCollection<Action> queue = work = new BlockingCollection<Action>();
-            Thread t = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            Thread t = new Thread(() =>
+            {
+                // As the program's Main does.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                foreach (Action a in queue.GetConsumingEnumerable()) a();
+            }) { IsBackground = true };
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
         }
@@ -206,6 +211,13 @@ namespace MCS.Yoneticisi3.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(field);
+        }
+
+        /// <summary>Removes what closing the main window saved, so later windows start as new.</summary>
+        protected static void ForgetSavedSettings()
+        {
+            foreach (string name in new[] { "ServersFolderAddress", "ServerFolderAddress", "StartTime", "EndTime" })
+                Application.UserAppDataRegistry.DeleteValue(name, false);
         }
 
         protected static string Text(Form f, string control) { return Get<Control>(f, control).Text; }

@@ -96,7 +96,7 @@ namespace MCS.Yoneticisi3.Tests
         }
 
         [Fact]
-        public void WorldIsBackedUpAndDeletedWhileTheServerRuns()
+        public void WorldIsBackedUpAndDeletedWhileTheServerIsStopped()
         {
             string[] worlds = { "world", "world_nether", "world_the_end" };
             foreach (string w in worlds)
@@ -106,7 +106,7 @@ namespace MCS.Yoneticisi3.Tests
             }
             Ui(() =>
             {
-                MainForm f = Launched();
+                MainForm f = Open();
                 Click(Get<Button>(f, "button3"));
                 Click(Get<Button>(f, "button17"));
             });

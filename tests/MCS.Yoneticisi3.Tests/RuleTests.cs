@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using TALTENIA.MineCraftController;
 using Xunit;
@@ -124,6 +125,31 @@ namespace MCS.Yoneticisi3.Tests
                 WaitFor(() => Text(f, "FullLogBox").Contains(logged), logged);
             });
             Assert.Empty(Answers);
+        }
+        [Fact]
+        public void CustomCommandPagesAreKeptOverARestart()
+        {
+            Answers.Enqueue(new[] { "Kept_Page" });
+            Answers.Enqueue(new[] { "Button" });
+            try
+            {
+                Ui(() =>
+                {
+                    MainForm f = Open();
+                    Get<TextBox>(f, "CommandBox").Text = "say [Text]";
+                    Click(Get<Button>(f, "AddTabPageButton"));
+                    Click(Get<Button>(f, "AddCommandButton"));
+                    f.Close();
+                    TabPage page = Get<TabControl>(Open(), "CommandsTabControl").TabPages.Cast<TabPage>().Last();
+                    Assert.Equal("Kept_Page", page.Text, ignoreCase: true);
+                    Assert.Equal("Button", page.Controls.Cast<Button>().Single().Text);
+                });
+            }
+            finally
+            {
+                Application.UserAppDataRegistry.DeleteSubKeyTree("CommandPage_Kept_Page", false);
+                ForgetSavedSettings();
+            }
         }
     }
 }

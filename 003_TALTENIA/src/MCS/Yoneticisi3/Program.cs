@@ -13,6 +13,9 @@ namespace MCS.Yoneticisi3
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The form's web requests block its own thread; without a synchronization context
+            // there, Mono's request code cannot post its completion back to that blocked thread.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.Run(new TALTENIA.MineCraftController.MainForm());
         }
     }

@@ -872,8 +872,9 @@ namespace TALTENIA.MineCraftController
                 }
                 // Each command page is a registry subkey named "CommandPage_" plus the tab name.
                 // Example: "CommandPage_My_Tab" gives tab "My_Tab", since the later pieces are
-                // rejoined with '_'.
-                List<string> Subs = Application.UserAppDataRegistry.GetSubKeyNames().Where((x) => x.Split('_')[0] == "CommandPage").ToList();
+                // rejoined with '_'. The prefix is matched in any case, since Mono's registry keeps
+                // subkey names in lower case.
+                List<string> Subs = Application.UserAppDataRegistry.GetSubKeyNames().Where((x) => string.Equals(x.Split('_')[0], "CommandPage", StringComparison.OrdinalIgnoreCase)).ToList();
                 foreach (string Sub in Subs)
                 {
                     string TabPageName = "";

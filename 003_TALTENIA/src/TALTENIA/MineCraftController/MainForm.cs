@@ -940,7 +940,7 @@ namespace TALTENIA.MineCraftController
             this.label42.Text = "saat";
             // dak
             this.dak.TextAlign = System.Drawing.ContentAlignment.TopRight;
-            this.dak.Location = new System.Drawing.Point(282, 97);
+            this.dak.Location = new System.Drawing.Point(298, 97);
             this.dak.Name = "dak";
             this.dak.Size = new System.Drawing.Size(24, 15);
             this.dak.Text = "0";
@@ -951,7 +951,7 @@ namespace TALTENIA.MineCraftController
             this.label65.Text = "dakika";
             // label69
             this.label69.AutoSize = true;
-            this.label69.Location = new System.Drawing.Point(310, 97);
+            this.label69.Location = new System.Drawing.Point(324, 97);
             this.label69.Name = "label69";
             this.label69.Text = "saniye";
             // gunler

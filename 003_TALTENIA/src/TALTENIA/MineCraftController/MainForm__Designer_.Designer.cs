@@ -15,7 +15,7 @@ namespace TALTENIA.MineCraftController
                 
                 global::System.Collections.Generic.List<string> CommandsPages = (
                         from i in global::System.Windows.Forms.Application.UserAppDataRegistry.GetSubKeyNames()
-                        where i.Split('_')[0] == "CommandPage"
+                        where string.Equals(i.Split('_')[0], "CommandPage", global::System.StringComparison.OrdinalIgnoreCase)
                         select i
                     ).ToList();
 
@@ -574,7 +574,7 @@ namespace TALTENIA.MineCraftController
 
     private void button17_Click(object sender, global::System.EventArgs e)
         {
-            if(LaunchButton.Enabled)
+            if(!LaunchButton.Enabled)
             {
                 return;
             }
