@@ -23,6 +23,7 @@ namespace MCS.Yoneticisi3.Tests
             {
                 if (!(f is SettingsForm)) return false;
                 Get<TextBox>(f, "WorldNameBox").Text = "other";
+                Get<NumericUpDown>(f, "GameModeBox").Value = 1;
                 Click(Get<Button>(f, "General_SaveButton"));
                 Get<TextBox>(f, "WhiteList_UsernameBox").Text = "dave";
                 Click(Get<Button>(f, "WhiteList_AddButton"));
@@ -39,6 +40,7 @@ namespace MCS.Yoneticisi3.Tests
             });
             Assert.Contains("Would you like to save your changes?", Seen);
             Assert.Contains("level-name=other", File.ReadAllLines("server.properties"));
+            Assert.Contains("gamemode=1", File.ReadAllLines("server.properties"));
             Assert.Equal(new[] { "alice", "dave" }, File.ReadAllLines("white-list.txt"));
             Assert.Equal(new[] { "carol" }, File.ReadAllLines("ops.txt"));
         }
