@@ -213,6 +213,21 @@ namespace MCS.Yoneticisi3.Tests
         }
 
         [Fact]
+        public void FirstStartInAnEmptyFolderWritesTheSettingsAndLaunches()
+        {
+            File.Delete("server.properties");
+            File.Copy(Path.Combine(Site.Bin, "craftbukkit.jar"), "craftbukkit.jar");
+            Ui(() =>
+            {
+                MainForm f = Open();
+                Assert.True(Get<MineCraftServer>(f, "TheServer").ServerRunning);
+                WaitFor(() => Text(f, "FullLogBox").Contains("Listening for players on 127.0.0.1:25565"), "the server to start");
+            });
+            Assert.Contains("level-name=world", File.ReadAllLines("server.properties"));
+            Assert.True(File.Exists("world/level.dat"));
+        }
+
+        [Fact]
         public void StopButtonEndsTheServerAndTheButtonsFollow()
         {
             Ui(() =>
