@@ -64,6 +64,10 @@ namespace MCS.Yoneticisi3.Tests
                 File.WriteAllLines("server.properties", Properties(25599));
                 Click(Get<Button>(f, "button7"));
                 Assert.Equal("25599", Text(f, "port"));
+                Assert.Equal("Peaceful", Get<ComboBox>(f, "comboBox1").SelectedItem);
+                File.WriteAllLines("server.properties", Properties(25599).Select(l => l == "difficulty=0" ? "difficulty=2" : l));
+                Click(Get<Button>(f, "button7"));
+                Assert.Equal("Normal", Get<ComboBox>(f, "comboBox1").SelectedItem);
 
                 Click(Get<Button>(f, "button12"));
                 Assert.False(File.Exists("server.properties"));

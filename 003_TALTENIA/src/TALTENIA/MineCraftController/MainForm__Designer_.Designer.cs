@@ -230,7 +230,7 @@ namespace TALTENIA.MineCraftController
         this.listBox3.Items.Clear();
         listBox4.Items.Clear();
         listBox5.Items.Clear();
-        comboBox1.SelectedItem = "Barışcıl";
+        comboBox1.SelectedItem = "Peaceful";
         comboBox2.SelectedItem = "Survival";
         comboBox3.SelectedItem = "Default";
 
@@ -413,19 +413,19 @@ namespace TALTENIA.MineCraftController
             if(difficulty16.Text == "difficulty=1")
             {
                 radioButton23.Checked = true;
-                comboBox1.SelectedItem = "Kolay";
+                comboBox1.SelectedItem = "Easy";
             }
 
             if(difficulty16.Text=="difficulty=2")
             {
                 radioButton25.Checked = true;
-                comboBox1.SelectedItem = "Orta";
+                comboBox1.SelectedItem = "Normal";
             }
 
             if(difficulty16.Text=="difficulty=3")
             {
                 radioButton26.Checked = true;
-                comboBox1.SelectedItem = "Zor";
+                comboBox1.SelectedItem = "Hard";
             }
 
             if(gamemode17.Text == "gamemode=1")
