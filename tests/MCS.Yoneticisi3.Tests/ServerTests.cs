@@ -125,7 +125,8 @@ namespace MCS.Yoneticisi3.Tests
                 Get<ToolStripMenuItem>(f, "addOpToolStripMenuItem").PerformClick();
                 Get<ListBox>(f, "listBox2").SelectedItem = "Steve";
                 Get<ToolStripMenuItem>(f, "toolStripMenuItem7").PerformClick();
-                Expect(f, "De-opping Steve");
+                // The steps above logged it once already.
+                WaitFor(() => Text(f, "FullLogBox").Split(new[] { "De-opping Steve" }, System.StringSplitOptions.None).Length == 3, "De-opping Steve again");
                 Assert.Empty(File.ReadAllLines("ops.txt"));
                 Get<ToolStripMenuItem>(f, "banToolStripMenuItem1").PerformClick();
                 Expect(f, "Banning Steve");
@@ -201,7 +202,7 @@ namespace MCS.Yoneticisi3.Tests
                 start.Value = System.DateTime.Now.AddMinutes(-1);
                 end.Value = System.DateTime.Now.AddMinutes(10);
                 Click(Get<Button>(f, "StartTimerButton"));
-                WaitFor(() => server.ServerRunning && Text(f, "FullLogBox").Contains("Done ("), "the timer to launch");
+                WaitFor(() => Text(f, "FullLogBox").Contains("Done (") && server.ServerRunning, "the timer to launch");
                 Assert.False(Get<Button>(f, "StartTimerButton").Enabled);
                 Click(Get<Button>(f, "StopTimerButton"));
                 end.Value = System.DateTime.Now.AddMinutes(-1);

@@ -85,8 +85,8 @@ namespace WPFControls.Controls
 
         /// <summary>
         /// The resource is already stored when this runs, so the IconImage callback it triggers can
-        /// read its size. If ToString matches the current IconImage, no change fires and the size
-        /// is not refreshed.
+        /// read its size. If ToString matches the current IconImage, no change fires, so that
+        /// callback is called here to refresh the size.
         /// </summary>
         private static void IconImageResourceChangeCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -100,7 +100,10 @@ namespace WPFControls.Controls
                 source.IconImageHeight = 0;
                 return ;
             }
-            source.IconImage = source.IconImageResource.ToString();
+            if (source.IconImage == source.IconImageResource.ToString())
+                IconImageChangeCallback(d, e);
+            else
+                source.IconImage = source.IconImageResource.ToString();
         }
 
         public ImageSource IconImageResource

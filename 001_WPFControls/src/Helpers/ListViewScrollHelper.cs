@@ -66,7 +66,9 @@ namespace WPFControls.Helpers
 			}
 			else
 			{
-				
+				// Setting the property on the ScrollViewer comes back here, so the handler is taken
+				// off first and is added only once.
+				sv.ScrollChanged -= OnScrollViewerScrollChanged;
 				sv.ScrollChanged += OnScrollViewerScrollChanged;
 				SetScrollToBottom(sv, e.NewValue as ICommand);
 			}

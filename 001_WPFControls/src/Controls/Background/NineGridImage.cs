@@ -164,7 +164,7 @@ namespace WPFControls.Controls.Background
                 }
 
                 // A Source that is not a BitmapSource, or one whose URI cannot be resolved, throws
-                // here. The empty catch below then leaves the element undrawn for this pass.
+                // here. The catch below then draws the plain image instead.
                 var image = (BitmapSource)Source;
                 var uri = GetUri(image).ToString();
 
@@ -188,6 +188,7 @@ namespace WPFControls.Controls.Background
             }
             catch (Exception)
             {
+                base.OnRender(dc);
             }
 
         }

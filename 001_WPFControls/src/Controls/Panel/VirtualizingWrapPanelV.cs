@@ -492,9 +492,10 @@ namespace WPFControls.Controls.Panel
         case System.Collections.Specialized.NotifyCollectionChangedAction.Move:
           {
             GeneratorPosition position = args.Position;
-            // Index plus Offset gives the position of the affected child in InternalChildren.
-            int childInternalIndex = position.Index + position.Offset;
-            int itemCount = args.ItemCount;
+            // A realized item has Offset 0 and its child sits at Index in InternalChildren; an item
+            // with no container has no child, so ItemUICount is 0 and nothing is removed.
+            int childInternalIndex = position.Index;
+            int itemCount = args.ItemUICount;
             if (childInternalIndex >= 0 && childInternalIndex + itemCount <= InternalChildren.Count)
             {
               RemoveInternalChildRange(childInternalIndex, itemCount);
