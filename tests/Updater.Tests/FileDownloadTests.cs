@@ -12,7 +12,8 @@ using Xunit;
 namespace Updater.Tests
 {
     /// <summary>
-    /// 本机HTTP服务: HEAD给长度, GET按Range从偏移发送; 第一次GET只发一半, 模拟断线
+    /// 本机HTTP服务: HEAD给长度, GET按Range从偏移发送; 第一次GET只发一半, 模拟断线.
+    /// m_ignoreRange时续传的GET回200和整个文件; m_slow时每4K停10ms
     /// </summary>
     public class FileDownloadTests : IDisposable
     {
@@ -27,6 +28,7 @@ namespace Updater.Tests
         private readonly string m_url;
         private readonly string m_dest = Path.Combine(Path.GetTempPath(), "UpdaterTests_" + Guid.NewGuid().ToString("N"), "patch.7z");
         private int m_gets;
+        private bool m_ignoreRange, m_slow;
 
         public FileDownloadTests()
         {
@@ -65,21 +67,45 @@ namespace Updater.Tests
             {
                 HttpListenerContext ctx;
                 try { ctx = m_listener.GetContext(); } catch (Exception) { return; }
-                var resp = ctx.Response;
-                if (ctx.Request.HttpMethod == "HEAD")
-                {
-                    resp.ContentLength64 = m_data.Length;
-                    resp.Close();
-                    continue;
-                }
-                string range = ctx.Request.Headers["Range"] ?? "bytes=0-";
-                int from = int.Parse(range.Substring(6).TrimEnd('-'));
-                int count = Interlocked.Increment(ref m_gets) == 1 ? m_data.Length / 2 : m_data.Length - from;
+                ThreadPool.QueueUserWorkItem(_ => Answer(ctx));
+            }
+        }
+
+        private void Answer(HttpListenerContext ctx)
+        {
+            var resp = ctx.Response;
+            if (ctx.Request.HttpMethod == "HEAD")
+            {
+                resp.ContentLength64 = m_data.Length;
+                resp.Close();
+                return;
+            }
+            string range = ctx.Request.Headers["Range"] ?? "bytes=0-";
+            int from = int.Parse(range.Substring(6).TrimEnd('-'));
+            int count = Interlocked.Increment(ref m_gets) == 1 ? m_data.Length / 2 : m_data.Length - from;
+            if (m_ignoreRange && from > 0)
+            {
+                from = 0;
+                count = m_data.Length;
+            }
+            else
+            {
                 resp.StatusCode = 206;
                 resp.AddHeader("Content-Range", string.Format("bytes {0}-{1}/{2}", from, from + count - 1, m_data.Length));
-                resp.ContentLength64 = count;
-                resp.OutputStream.Write(m_data, from, count);
+            }
+            resp.ContentLength64 = count;
+            try
+            {
+                for (int at = from; at < from + count; at += 4096)
+                {
+                    resp.OutputStream.Write(m_data, at, Math.Min(4096, from + count - at));
+                    if (m_slow) Thread.Sleep(10);
+                }
                 resp.Close();
+            }
+            catch (Exception)
+            {
+                // 暂停的下载先断开
             }
         }
 
@@ -101,9 +127,12 @@ namespace Updater.Tests
             }
         }
 
-        [Fact]
-        public void ResumesWithRangeAfterBrokenDownload()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ResumesAfterBrokenDownload(bool ignoreRange)
         {
+            m_ignoreRange = ignoreRange;
             var down = new FileDownload();
             down.Init(m_url, m_dest, 0);
             down.ContentLength = down.GetContentLength();
@@ -116,6 +145,35 @@ namespace Updater.Tests
 
             Assert.Equal(UpDownCode.OK, WaitCompleted(down, down.Resume));
             Assert.Equal(m_data, File.ReadAllBytes(m_dest));
+        }
+
+        [Fact]
+        public void QuickPauseAndResumeLeaveOneWriter()
+        {
+            Interlocked.Increment(ref m_gets);
+            m_slow = true;
+            var down = new FileDownload();
+            down.Init(m_url, m_dest, m_data.Length);
+            down.checkMd5 = true;
+            down.md5 = Md5Hex();
+            Assert.Equal(UpDownCode.OK, WaitCompleted(down, () =>
+            {
+                down.Start();
+                SpinWait.SpinUntil(() => down.ByteWritten > 0, 5000);
+                down.Pause();
+                down.Resume();
+            }));
+            Assert.Equal(m_data, File.ReadAllBytes(m_dest));
+        }
+
+        [Fact]
+        public void CancelRightAfterStartReportsCancel()
+        {
+            Interlocked.Increment(ref m_gets);
+            var down = new FileDownload();
+            down.Init(m_url, m_dest, m_data.Length);
+            Assert.Equal(UpDownCode.CANCEL, WaitCompleted(down, () => { down.Start(); down.Cancel(); }));
+            Assert.False(File.Exists(m_dest));
         }
 
         [Fact]

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using WPFLauncher.Code;
 using WPFLauncher.Manager;
 using WPFLauncher.Util;
 using Xunit;
@@ -85,6 +87,16 @@ namespace Updater.Tests
             FileHandler.Write(file, encrypt ? "!x19sign!AAAA" : "{bad");
             var dflt = new VersionInfo();
             Assert.Same(dflt, helper.GetEntity(dflt));
+        }
+
+        [Fact]
+        public void UpdateLogIsJsonWhateverTheValuesHold()
+        {
+            string path = "C:\\MC \"Launcher\"\n";
+            var data = new LogRequestWithPubData(new LogPublicData { app_name = "Updater" }, new Dictionary<string, string> { { "path", path } }).Data;
+            JObject json = JObject.Parse(data);
+            Assert.Equal(path, (string)json["path"]);
+            Assert.Equal("Updater", (string)json["app_name"]);
         }
 
         [Fact]

@@ -13,6 +13,9 @@ namespace Updater
 {
     public partial class App : Application
     {
+        // 单实例互斥量, 进程存续期间一直引用, 不会被回收而释放
+        private static Mutex m_singleMutex;
+
         private void OnLaunchApp(object sender, StartupEventArgs startUpArgs)
         {
             // Closing windows will not end the process, so every exit path must call Shutdown.
@@ -105,6 +108,7 @@ namespace Updater
                         }
                         break;
                     default:
+                        Current.Shutdown(-1);
                         return;
                 }
             }
@@ -120,11 +124,11 @@ namespace Updater
             {
                 // The mutex name includes the first argument, so each start mode allows its own
                 // single copy.
-                Mutex mt = new Mutex(true, strProcessName + " " + startArgs[0], out bFirstRun);
+                m_singleMutex = new Mutex(true, strProcessName + " " + startArgs[0], out bFirstRun);
             }
             else
             {
-                Mutex mt = new Mutex(true, strProcessName, out bFirstRun);
+                m_singleMutex = new Mutex(true, strProcessName, out bFirstRun);
             }
 
             return bFirstRun;

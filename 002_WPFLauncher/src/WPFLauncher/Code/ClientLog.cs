@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 
@@ -40,15 +41,15 @@ namespace WPFLauncher.Code
         }
 
         /// <summary>
-        /// Every value is written as a string, then the trailing comma is dropped. Example: a=1,
-        /// b=2 gives {"a":"1","b":"2"}; an empty dictionary gives {}.
+        /// Every value is written as an escaped JSON string, then the trailing comma is dropped.
+        /// Example: a=1, b=2 gives {"a":"1","b":"2"}; an empty dictionary gives {}.
         /// </summary>
         private void InitData(Dictionary<string,string> dict_pub)
         {
             Data = "{";
             foreach(var item in dict_pub)
             { 
-                Data = Data + "\"" + item.Key + "\":\"" + item.Value + "\",";        
+                Data = Data + JsonConvert.ToString(item.Key) + ":" + JsonConvert.ToString(item.Value ?? "") + ",";
             }
             if(Data.Length > 1)
             {

@@ -661,7 +661,11 @@ namespace WPFLauncher.Manager
                             }
                             // The launcher folder is not touched until every patch has been
                             // staged.
-                            InstallPatchToLauncher();
+                            if (!InstallPatchToLauncher())
+                            {
+                                // InstallPatchToLauncher has already reported the error.
+                                return;
+                            }
                             Singleton<ConfigManager>.Instance.Update.NeedDisplayUpdate = true;
                             OnInstallComplate();
                         }
@@ -1016,7 +1020,7 @@ namespace WPFLauncher.Manager
             //设置错误报告
             long oldKey = 0;
             // DontShowUI is set to 1 while the launcher starts. The previous value is kept in
-            // oldKey and written back only after a launch is confirmed.
+            // oldKey and written back after the launch attempts, whether one is confirmed or not.
             long newKey = 1;
             if (!TryModErrorReportReg(ref oldKey, newKey))
             {
@@ -1049,9 +1053,6 @@ namespace WPFLauncher.Manager
                 //检查启动状态;
                 if (CheckLaunch())
                 {
-                    //恢复原有错误报告
-                    newKey = oldKey;
-                    TryModErrorReportReg(ref oldKey, newKey);
                     break;
                 }
                 else
@@ -1059,6 +1060,9 @@ namespace WPFLauncher.Manager
                     Logger.Default.Error("Launcher Laucher failed " + tryNum);
                 }
             }
+            //恢复原有错误报告
+            newKey = oldKey;
+            TryModErrorReportReg(ref oldKey, newKey);
             DoShutdown();
         }
 

@@ -37,6 +37,8 @@ namespace WPFLauncher.Network
         /// to ByteWritten and the Range offset.
         /// </summary>
         private int m_contentLength;                        // HTTP文件体长度
+        private volatile int m_run;                         // Resume的次数, 被后一次Resume取代的线程退出
+        private Thread m_worker;                            // 最近一次Resume开的线程
         private IProgress<int> m_progress;                  // 进度委托
         public Action<FileDownload> ProgressUpdated;        // 进度信息委托
         public bool checkMd5;
@@ -138,14 +140,14 @@ namespace WPFLauncher.Network
         }
 
         /// <summary>
-        /// Runs on a worker thread created by Resume. It throws if paused or cancelled before any
-        /// request is built.
+        /// Runs on a worker thread created by Resume, run being that Resume's number. It returns at
+        /// once if paused or cancelled before any request is built.
         /// </summary>
-        private void LaunchDownload()
+        private void LaunchDownload(int run)
         {
             int byteWritten = ByteWritten;
             if (!AllowedToRun)
-                throw new InvalidOperationException();
+                return;
             HttpWebRequest request          = (HttpWebRequest)WebRequest.Create(m_source);
             request.Method                  = "GET";
             request.AllowAutoRedirect       = true;
@@ -153,7 +155,8 @@ namespace WPFLauncher.Network
             request.AutomaticDecompression  = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             request.Proxy                   = null;
             // With ByteWritten = 0 the whole file is requested. After a pause it asks for the
-            // bytes from the current offset onward, matching FileMode.Append below.
+            // bytes from the current offset onward, matching FileMode.Append below; a server that
+            // ignores the range answers 200 with the whole file, which is then written from the start.
             request.AddRange(byteWritten);
 
             // 增加判断下载是否已经完成，如果完成，不再通过流下载
@@ -164,13 +167,16 @@ namespace WPFLauncher.Network
             {
                 using (WebResponse response = request.GetResponse())
                 {
+                    bool whole = ((HttpWebResponse)response).StatusCode != HttpStatusCode.PartialContent;
+                    if (whole)
+                        ByteWritten = 0;
                     using (Stream rs = response.GetResponseStream())
                     {
-                        using (FileStream fs = new FileStream(m_destination, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                        using (FileStream fs = new FileStream(m_destination, whole ? FileMode.Create : FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
                         {
                             while (true)
                             {
-                                if (!AllowedToRun)
+                                if (!AllowedToRun || run != m_run)
                                 {
                                     Logger.Default.Debug("[DOWNLOAD UNDONE] Allowed");
                                     Logger.Default.Debug("[DOWNLOAD UNDONE] m_paused:" + m_paused);
@@ -254,7 +260,7 @@ namespace WPFLauncher.Network
                     Logger.Default.Error("[Download MD5 Error] expected=" + md5 + " dest=" + m_destination);
                     return;
                 }
-                // A failed unzip is only logged, so m_errorCode stays OK.
+                // A failed unzip (a non-zero exit code, as InstallMainPatch reads it) makes the result an error.
                 if (unzipEnable)
                 {
                     if (OnBeginUnzip != null)
@@ -266,8 +272,10 @@ namespace WPFLauncher.Network
                             OnBeginUnzip();
                         }));
                     }
-                    if (Shell.Unzip(m_destination, unzipPath) == -1)
+                    if (Shell.Unzip(m_destination, unzipPath) != 0)
                     {
+                        m_errorCode = UpDownCode.OTHER_ERROR;
+                        m_exception = new InvalidDataException("Unzip failed: " + m_destination);
                         Logger.Default.Error("[Unzip Error] dest=" + m_destination + " path=" + unzipPath);
                     }
                 }
@@ -342,18 +350,23 @@ namespace WPFLauncher.Network
         }
 
         /// <summary>
-        /// Clears both flags and starts a new worker, continuing from ByteWritten.
+        /// Clears both flags and starts a new worker, continuing from ByteWritten once the previous
+        /// worker has ended: that one stops at its next chunk, so only one writes the file.
         /// </summary>
         public void Resume()
         {
             m_cancelled = false;
             m_paused = false;
-            ThreadManager.Instance.Create(new Action(() =>
+            int run = ++m_run;
+            Thread previous = m_worker;
+            m_worker = ThreadManager.Instance.Create(new Action(() =>
             {
-                LaunchDownload();
-                // A paused worker ends silently. Completion comes later from Cancel or from a
-                // later Resume.
-                if (m_paused)
+                if (previous != null)
+                    previous.Join();
+                LaunchDownload(run);
+                // A paused worker, or one a later Resume has replaced, ends silently. Completion
+                // comes later from Cancel or from the later Resume.
+                if (m_paused || run != m_run)
                     return;
                 CompletedAndClearAll();
             }));

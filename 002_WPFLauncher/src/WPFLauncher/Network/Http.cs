@@ -129,8 +129,7 @@ namespace WPFLauncher.Network
     { 
         /// <summary>
         /// Errors reach the callback as (null, error). An exception thrown while starting is only
-        /// logged and the callback is never called. The body is decoded with Encoding.Default, not
-        /// UTF-8.
+        /// logged and the callback is never called. The body is decoded as UTF-8, as in Patch.
         /// </summary>
         public void PatchAsync(string uri, NameValueCollection collection, Action<string, Exception> callback = null)
         {
@@ -145,7 +144,7 @@ namespace WPFLauncher.Network
                             callback?.Invoke(null, e.Error);
                             return;
                         }
-                        var encoder = System.Text.Encoding.Default;
+                        var encoder = Encoding.UTF8;
                         string result = encoder.GetString(e.Result);
                         callback?.Invoke(result, null);
                     });
@@ -248,7 +247,7 @@ namespace WPFLauncher.Network
                         callback?.Invoke(null, e.Error);
                         return;
                     }
-                    var encoder = System.Text.Encoding.Default;
+                    var encoder = Encoding.UTF8;
                     string result = encoder.GetString(e.Result);
                     callback?.Invoke(result, null);
                 });
@@ -290,8 +289,9 @@ namespace WPFLauncher.Network
                 {
                     result = hc.UploadString(uri, parameter);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Logger.Default.Debug(ex.Message);
                     return null;
                 }
             }
@@ -312,8 +312,9 @@ namespace WPFLauncher.Network
                     hc.Headers[HttpRequestHeader.ContentType] = "application/json";
                     result = hc.UploadString(uri, parameter);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Logger.Default.Debug(ex.Message);
                     return null;
                 }
             }

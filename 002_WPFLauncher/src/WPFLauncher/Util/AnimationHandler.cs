@@ -166,6 +166,8 @@ namespace WPFLauncher.Util
         public void CancelRendering()
         {
             isRending = false;
+            // 等旧的渲染循环退出, 随后的Start不会让它继续跑
+            m_task?.Wait();
         }
     }
 }

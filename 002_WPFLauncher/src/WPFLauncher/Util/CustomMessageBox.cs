@@ -212,6 +212,11 @@ namespace WPFLauncher.Util
                 }
 
                 m_msg.ShowDialog();
+                // 倒计时结束前关掉弹窗时, 停掉它的计时器, 免得它去动下一个弹窗
+                if (m_duration != -1)
+                {
+                    m_countDownTimer.Dispose();
+                }
             });
             return m_msg.Result;
         }

@@ -14,13 +14,14 @@ namespace WPFLauncher.Util
             try
             {
                 CustomProcess p = Singleton<ProcessManager>.Instance.CreateProcess(cmd, args, type);
-                p.Start();
                 p.EnableRaisingEvents = true;
                 p.Exited += evt;
+                p.Start();
                 return p;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Default.Debug(ex.Message);
                 return null;
             }
         }

@@ -243,11 +243,11 @@ namespace WPFLauncher.View.UI
             }
         }
 
-        public static CustomLoadingMessage  WaitingForValueWithLoading<T>(T waiting, T target, long timeout,string message)
+        public static CustomLoadingMessage  WaitingForValueWithLoading<T>(Func<T> waiting, T target, long timeout,string message)
         {
             var startAt = DateTime.Now.ToFileTimeUtc();
             return CustomLoadingWindow.Show(() => {
-                while (!EqualityComparer<T>.Default.Equals(waiting, target) && DateTime.Now.ToFileTimeUtc() < startAt + timeout * 10000)
+                while (!EqualityComparer<T>.Default.Equals(waiting(), target) && DateTime.Now.ToFileTimeUtc() < startAt + timeout * 10000)
                 {
                     System.Threading.Thread.Sleep(500);
                     Logger.Default.Debug("WaitingForValueWithLoading");

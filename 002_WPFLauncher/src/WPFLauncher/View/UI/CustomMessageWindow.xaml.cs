@@ -157,6 +157,10 @@ namespace WPFLauncher.View.UI
         {
             InitializeComponent();
             this.SafeSetOwner(owner);
+            if (!string.IsNullOrEmpty(caption))
+            {
+                Title = caption;
+            }
 
             DisplayButtons(button);
 
