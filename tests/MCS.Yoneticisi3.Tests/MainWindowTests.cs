@@ -16,6 +16,7 @@ namespace MCS.Yoneticisi3.Tests
         [Fact]
         public void SettingsDialogEditsListsAndSavesTheFiles()
         {
+            File.WriteAllLines("server.properties", Properties(Port).Where(l => !l.StartsWith("pvp=")));
             File.WriteAllText("white-list.txt", "alice\n");
             File.WriteAllText("banned-players.txt", "");
             File.WriteAllText("ops.txt", "bob\ncarol\n");
@@ -41,6 +42,7 @@ namespace MCS.Yoneticisi3.Tests
             Assert.Contains("Would you like to save your changes?", Seen);
             Assert.Contains("level-name=other", File.ReadAllLines("server.properties"));
             Assert.Contains("gamemode=1", File.ReadAllLines("server.properties"));
+            Assert.Contains("pvp=true", File.ReadAllLines("server.properties"));
             Assert.Equal(new[] { "alice", "dave" }, File.ReadAllLines("white-list.txt"));
             Assert.Equal(new[] { "carol" }, File.ReadAllLines("ops.txt"));
         }

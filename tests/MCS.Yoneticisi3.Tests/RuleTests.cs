@@ -15,7 +15,7 @@ namespace MCS.Yoneticisi3.Tests
         [Fact]
         public void ServerSettingsSavesEditsKeepingCommentsAndLists()
         {
-            File.WriteAllText("server.properties", "#Minecraft server properties\r\nmotd = Hi\n\nserver-port=25565\n");
+            File.WriteAllText("server.properties", "#Minecraft server properties\r\nmotd = Hi\n\nserver-port=25565\nlevel-seed=a=b\n");
             File.WriteAllText("white-list.txt", "a\r\nb\r\n");
             File.WriteAllText("banned-players.txt", "");
             File.WriteAllText("ops.txt", "op1\n");
@@ -27,7 +27,7 @@ namespace MCS.Yoneticisi3.Tests
             s.Add(ServerSettings.SettingsFile.WhiteList, "a");
             s.Remove(ServerSettings.SettingsFile.Ops, "op1");
             Assert.True(s.Save());
-            Assert.Equal(new[] { "#Minecraft server properties", "motd=Bye", "pvp=true" }, File.ReadAllLines("server.properties"));
+            Assert.Equal(new[] { "#Minecraft server properties", "motd=Bye", "level-seed=a=b", "pvp=true" }, File.ReadAllLines("server.properties"));
             Assert.Equal(new[] { "a", "b", "c" }, File.ReadAllLines("white-list.txt"));
             Assert.Empty(File.ReadAllLines("ops.txt"));
         }

@@ -231,9 +231,14 @@ namespace MCS.Yoneticisi3.Tests
         [Fact]
         public void StopButtonEndsTheServerAndTheButtonsFollow()
         {
+            File.Copy(Path.Combine(Site.Bin, "craftbukkit.jar"), "craftbukkit.jar");
             Ui(() =>
             {
-                MainForm f = Launched();
+                MainForm f = Open();
+                // A new world, with no players folder yet.
+                Get<ComboBox>(f, "WorldSelectionBox").Text = "fresh";
+                Click(Get<Button>(f, "LaunchButton"));
+                Expect(f, "Done (");
                 Click(Get<Button>(f, "StopButton"));
                 Assert.False(Get<MineCraftServer>(f, "TheServer").ServerRunning);
                 Assert.True(Get<Button>(f, "LaunchButton").Enabled);

@@ -170,6 +170,7 @@ namespace Updater.Tests
         public void CancelRightAfterStartReportsCancel()
         {
             Interlocked.Increment(ref m_gets);
+            m_slow = true;
             var down = new FileDownload();
             down.Init(m_url, m_dest, m_data.Length);
             Assert.Equal(UpDownCode.CANCEL, WaitCompleted(down, () => { down.Start(); down.Cancel(); }));

@@ -60,7 +60,7 @@ namespace TALTENIA.MineCraftController
             if (!LaunchButton.Enabled)
             {
 
-                // With no selection this fails quietly, because the catch below is empty.
+                // With no selection the catch below tells the user.
                 try
                 {
                     string selection = listBox3.SelectedItem.ToString();
@@ -69,7 +69,7 @@ namespace TALTENIA.MineCraftController
                 }
                 catch
                 {
-
+                    MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
                 }
             }
             else
@@ -435,8 +435,8 @@ namespace TALTENIA.MineCraftController
                     gun.Text = g2.ToString();
 
                 }
-                // gun also wraps at 60 and carries into gunler.
-                if (gun.Text == "60")
+                // gun, the hours, wraps at 24 and carries into gunler, the days.
+                if (gun.Text == "24")
                 {
                     gun.Text = "0";
 

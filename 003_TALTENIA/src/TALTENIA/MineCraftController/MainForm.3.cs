@@ -44,7 +44,12 @@ namespace TALTENIA.MineCraftController
         }
         private void KickPlayerButton_Click(object sender, EventArgs e)
         {
-			// SelectedItem throws when nothing is selected, before any command is sent.
+			// With nothing selected the user is told so, and no command is sent.
+			if (ConnectedPlayersListBox.SelectedIndex < 0)
+			{
+				MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+				return;
+			}
 			string Formicin = ConnectedPlayersListBox.SelectedItem.ToString();
 			SendCommand("kick " + ConnectedPlayersListBox.Items[ConnectedPlayersListBox.SelectedIndex]);
 			// The player is taken off the list at once, without waiting for the server's leave
@@ -53,12 +58,22 @@ namespace TALTENIA.MineCraftController
         }
         private void MessagePlayerButton_Click(object sender, EventArgs e)
         {
+            if (ConnectedPlayersListBox.SelectedIndex < 0)
+            {
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                return;
+            }
             Dictionary<string, string> InitValues = new Dictionary<string, string>();
             InitValues.Add("Player", (string)ConnectedPlayersListBox.Items[ConnectedPlayersListBox.SelectedIndex]);
             SendCommand(new string[] { "Player", "Message" }, InitValues, "tell");
         }
         private void BanPlayerButton_Click(object sender, EventArgs e)
         {
+            if (ConnectedPlayersListBox.SelectedIndex < 0)
+            {
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                return;
+            }
             string Formicin = ConnectedPlayersListBox.SelectedItem.ToString();
 			SendCommand("ban " + ConnectedPlayersListBox.Items[ConnectedPlayersListBox.SelectedIndex]);
 			ConnectedPlayersListBox.Items.Remove(Formicin);
@@ -286,10 +301,10 @@ namespace TALTENIA.MineCraftController
                     string Command = "";
                     foreach (string CommandPart in Commands)
                     {
-                        // A part counts as a placeholder if it starts with '[' or ends with ']';
-                        // values are taken in the same order the names were collected, so each
+                        // A part counts as a placeholder only if it starts with '[' and ends with
+                        // ']'; values are taken in the same order the names were collected, so each
                         // placeholder consumes the next value.
-                        if (CommandPart[0] != '[' && CommandPart[CommandPart.Length - 1] != ']')
+                        if (CommandPart[0] != '[' || CommandPart[CommandPart.Length - 1] != ']')
                         {
                             Command += CommandPart + " ";
                         }
@@ -343,6 +358,11 @@ namespace TALTENIA.MineCraftController
             {
                 if (MessageBox.Show("Are you sure? This action cannot be undone.", "Remove?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    // The page's commands are forgotten with it, so they can be added again.
+                    foreach (string TheCommand in Commands.Where(x => x.Value.Parent == CommandsTabControl.SelectedTab).Select(x => x.Key).ToList())
+                    {
+                        Commands.Remove(TheCommand);
+                    }
                     CommandsTabControl.TabPages.Remove(CommandsTabControl.TabPages[CommandsTabControl.SelectedIndex]);
                     HandleEnables();
                 }
@@ -374,9 +394,8 @@ namespace TALTENIA.MineCraftController
 				TheSettings.Save();
 
 				string playersdir = Path.Combine(Path.Combine(ServerFolderAddressBox.Text, WorldSelectionBox.Text), "players");
-				// GetFiles throws if the world has no players folder, and the catch below then
-				// reports the launch as failed.
-				string[] Files = Directory.GetFiles(playersdir, "*.dat", SearchOption.AllDirectories);
+				// A new world has no players folder yet, and so no players.
+				string[] Files = Directory.Exists(playersdir) ? Directory.GetFiles(playersdir, "*.dat", SearchOption.AllDirectories) : new string[0];
 				AllPlayersListBox.Items.Clear();
 				ConnectedPlayersListBox.Items.Clear();
 				Files.ToList().ForEach(delegate(string x)
@@ -908,6 +927,7 @@ namespace TALTENIA.MineCraftController
                         Commands.Add((Value.Split('¬'))[0], CommandButton);
                         CommandsPage.Controls.Add(CommandButton);
                     }
+                    Key.Close();
                 }
             }
             catch

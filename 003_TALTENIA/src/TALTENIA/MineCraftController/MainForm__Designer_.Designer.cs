@@ -41,6 +41,7 @@ namespace TALTENIA.MineCraftController
 
                             commandsPageSubKey.SetValue("CommandButton" + (buttonIndex++).ToString(), CommandClass + @"¬" + ACommandButton.Text);
                         }
+                        commandsPageSubKey.Close();
                     }
                 }
 
@@ -688,7 +689,8 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-
+                // Nothing selected, or the plugin is already in the other folder.
+                global::System.Windows.Forms.MessageBox.Show("Eklenti Taşınamadı ! (Could not move the plugin!)");
             }
 
         }
@@ -741,7 +743,7 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-
+                global::System.Windows.Forms.MessageBox.Show("Eklenti Taşınamadı ! (Could not move the plugin!)");
             }
 
         }

@@ -81,10 +81,11 @@ namespace TALTENIA.MineCraftController
                     // Splitting on both '\r' and '\n' with empty entries removed handles CRLF and
                     // LF files and drops blank lines. A comment line is keyed by its whole text
                     // with an empty value, so it survives a save. A line of only spaces, or two
-                    // lines with the same key, throws here, and Load returns false.
+                    // lines with the same key, throws here, and Load returns false. The value is
+                    // all after the first '=', so a value may hold '=' itself.
                     SettingsData = SettingsDataString.Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).ToDictionary(x => { if (x.Trim()[0] == '#') { return x; } else { return x.Split('=').First().Trim(); } }, x => 
                         { 
-                            string[] split = x.Split('=');
+                            string[] split = x.Split(new[] { '=' }, 2);
                             if (split[0].Trim()[0] != '#' && split.Length >= 2)
                                 return split[1].Trim().Replace("\r", "").Replace("\n", "");
                             else

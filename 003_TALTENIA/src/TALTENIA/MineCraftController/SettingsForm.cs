@@ -1156,11 +1156,11 @@ namespace TALTENIA.MineCraftController
 				case 0: //General
 					AllowNetherBox.Checked = bool.Parse(Settings["allow-nether"] ?? "true");
 					AllowFlightBox.Checked = bool.Parse(Settings["allow-flight"] ?? "false");
-					SpawnNPCsBox.Checked = bool.Parse(Settings["spawn-npcs"]);
-					SpawnAnimalsBox.Checked = bool.Parse(Settings["spawn-animals"]);
-					SpawnMonstersBox.Checked = bool.Parse(Settings["spawn-monsters"]);
-					PvPBox.Checked = bool.Parse(Settings["pvp"]);
-					UseWhiteListBox.Checked = bool.Parse(Settings["white-list"]);
+					SpawnNPCsBox.Checked = bool.Parse(Settings["spawn-npcs"] ?? "true");
+					SpawnAnimalsBox.Checked = bool.Parse(Settings["spawn-animals"] ?? "true");
+					SpawnMonstersBox.Checked = bool.Parse(Settings["spawn-monsters"] ?? "true");
+					PvPBox.Checked = bool.Parse(Settings["pvp"] ?? "true");
+					UseWhiteListBox.Checked = bool.Parse(Settings["white-list"] ?? "false");
 					// Missing keys fall back to the control's current value. A stored number
 					// outside the control's Minimum and Maximum (port 1 to 65535, difficulty 0 to
 					// 3, game mode 0 to 1, view distance 3 to 15) makes the Value assignment
