@@ -1,41 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace TALTENIA.MineCraftController
 {
-    public partial class MainForm : global::System.Windows.Forms.Form
+    public partial class MainForm : Form
     {
         private void SaveApplicationSettings()
         {
             try
             {
-                global::System.Windows.Forms.Application.UserAppDataRegistry.SetValue("ServersFolderAddress", this.ServersFolderAddressBox.Text);
-                global::System.Windows.Forms.Application.UserAppDataRegistry.SetValue("ServerFolderAddress", this.ServerFolderAddressBox.Text);
-                global::System.Windows.Forms.Application.UserAppDataRegistry.SetValue("StartTime", this.StartTimePicker.Value);
-                global::System.Windows.Forms.Application.UserAppDataRegistry.SetValue("EndTime", this.EndTimePicker.Value);
+                Application.UserAppDataRegistry.SetValue("ServersFolderAddress", this.ServersFolderAddressBox.Text);
+                Application.UserAppDataRegistry.SetValue("ServerFolderAddress", this.ServerFolderAddressBox.Text);
+                Application.UserAppDataRegistry.SetValue("StartTime", this.StartTimePicker.Value);
+                Application.UserAppDataRegistry.SetValue("EndTime", this.EndTimePicker.Value);
                 
-                global::System.Collections.Generic.List<string> CommandsPages = (
-                        from i in global::System.Windows.Forms.Application.UserAppDataRegistry.GetSubKeyNames()
-                        where string.Equals(i.Split('_')[0], "CommandPage", global::System.StringComparison.OrdinalIgnoreCase)
+                List<string> CommandsPages = (
+                        from i in Application.UserAppDataRegistry.GetSubKeyNames()
+                        where string.Equals(i.Split('_')[0], "CommandPage", StringComparison.OrdinalIgnoreCase)
                         select i
                     ).ToList();
 
                 foreach (string commandsPageSubKey in CommandsPages)
                 {
-                    global::System.Windows.Forms.Application.UserAppDataRegistry.DeleteSubKeyTree(commandsPageSubKey, false);
+                    Application.UserAppDataRegistry.DeleteSubKeyTree(commandsPageSubKey, false);
                 }
 
                 // Save the commands to the registry
                 
-                foreach (global::System.Windows.Forms.TabPage aCommandPage in this.CommandsTabControl.TabPages)
+                foreach (TabPage aCommandPage in this.CommandsTabControl.TabPages)
                 {
                     if(aCommandPage.Text != "Default")
                     { 
                         Microsoft.Win32.RegistryKey commandsPageSubKey = 
-                            global::System.Windows.Forms.Application.UserAppDataRegistry.CreateSubKey("CommandPage_" + aCommandPage.Text);
+                            Application.UserAppDataRegistry.CreateSubKey("CommandPage_" + aCommandPage.Text);
 
                         int buttonIndex = 0;
 
-                        foreach(global::System.Windows.Forms.Button ACommandButton in aCommandPage.Controls)
+                        foreach(Button ACommandButton in aCommandPage.Controls)
                         {
                             string CommandClass = this.Commands.Where(Comds => Comds.Value == ACommandButton).Select(Comds => Comds.Key).First();
 
@@ -53,119 +58,119 @@ namespace TALTENIA.MineCraftController
         }
 
 
-    private void radioButton1_CheckedChanged(object sender, global::System.EventArgs e)
+    private void radioButton1_CheckedChanged(object sender, EventArgs e)
         {
            allownether1.Text="allow-nether=true";
         }
 
-        private void radioButton2_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton2_CheckedChanged(object sender, EventArgs e)
         {
             allownether1.Text="allow-nether=false";
         }
 
-        private void radioButton4_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton4_CheckedChanged(object sender, EventArgs e)
         {
             enablequery3.Text="enable-query=true";
         }
 
-        private void radioButton3_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton3_CheckedChanged(object sender, EventArgs e)
         {
             enablequery3.Text="enable-query=false";
         }
 
-        private void radioButton6_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton6_CheckedChanged(object sender, EventArgs e)
         {
             allowflight4.Text="allow-flight=true";
         }
 
-        private void radioButton5_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton5_CheckedChanged(object sender, EventArgs e)
         {
             allowflight4.Text="allow-flight=false";
         }
 
      
 
-        private void radioButton8_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton8_CheckedChanged(object sender, EventArgs e)
         {
             enablercon7.Text="enable-rcon=true";
         }
 
-        private void radioButton7_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton7_CheckedChanged(object sender, EventArgs e)
         {
             enablercon7.Text="enable-rcon=false";
         }
 
-        private void radioButton10_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton10_CheckedChanged(object sender, EventArgs e)
         {
             spawnnpcs11.Text="spawn-npcs=true";
         }
 
-        private void radioButton9_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton9_CheckedChanged(object sender, EventArgs e)
         {
             spawnnpcs11.Text="spawn-npcs=false";
         }
 
-        private void radioButton12_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton12_CheckedChanged(object sender, EventArgs e)
         {
             whitelist12.Text="white-list=true";
         }
 
-        private void radioButton11_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton11_CheckedChanged(object sender, EventArgs e)
         {
             whitelist12.Text="white-list=false";
         }
 
-        private void radioButton14_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton14_CheckedChanged(object sender, EventArgs e)
         {
            spawnanimals13.Text="spawn-animals=true";
         }
 
-        private void radioButton13_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton13_CheckedChanged(object sender, EventArgs e)
         {
             spawnanimals13.Text="spawn-animals=false";
         }
 
-        private void radioButton16_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton16_CheckedChanged(object sender, EventArgs e)
         {
             onlinemode.Text="online-mode=true";
         }
 
-        private void radioButton15_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton15_CheckedChanged(object sender, EventArgs e)
         {
             onlinemode.Text="online-mode=false";
         }
 
-        private void radioButton18_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton18_CheckedChanged(object sender, EventArgs e)
         {
             pvp.Text="pvp=true";
         }
 
-        private void radioButton17_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton17_CheckedChanged(object sender, EventArgs e)
         {
             pvp.Text="pvp=false";
         }
 
-        private void radioButton20_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton20_CheckedChanged(object sender, EventArgs e)
         {
             spawnmonsters19.Text="spawn-monsters=true";
         }
 
-        private void radioButton19_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton19_CheckedChanged(object sender, EventArgs e)
         {
             spawnmonsters19.Text="spawn-monsters=false";
         }
 
-        private void radioButton22_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton22_CheckedChanged(object sender, EventArgs e)
         {
             generatestructures20.Text="generate-structures=true";
         }
 
-        private void radioButton21_CheckedChanged(object sender, global::System.EventArgs e)
+        private void radioButton21_CheckedChanged(object sender, EventArgs e)
         {
             generatestructures20.Text="generate-structures=false";
         }    
 
-      private void button2_Click(object sender, global::System.EventArgs e)
+      private void button2_Click(object sender, EventArgs e)
         {
             serverip9.Text = "server-ip="+ip.Text;
             serverport5.Text = "server-port="+port.Text;
@@ -202,28 +207,28 @@ namespace TALTENIA.MineCraftController
            
 
 
-            global::System.IO.StreamWriter wstream;
-            global::System.Windows.Forms.SaveFileDialog sdialog = new global::System.Windows.Forms.SaveFileDialog();
+            StreamWriter wstream;
+            SaveFileDialog sdialog = new SaveFileDialog();
             try
             {
-                   wstream = new global::System.IO.StreamWriter("server.properties");
+                   wstream = new StreamWriter("server.properties");
                     for (int i = 0; i < listBox1.Items.Count ; i++)
                     {
-                        wstream.WriteLine(global::System.Convert.ToString(listBox1.Items[i]));
+                        wstream.WriteLine(Convert.ToString(listBox1.Items[i]));
                     }
                     wstream.Close();
 
 
             }
-            catch (global::System.Exception ex)
+            catch (Exception ex)
             {
-                global::System.Windows.Forms.MessageBox.Show(global::System.Convert.ToString(ex.Message));
+                MessageBox.Show(Convert.ToString(ex.Message));
                 return;
             }
             button7.Enabled = true;
         }
 
-      private void button7_Click(object sender, global::System.EventArgs e)
+      private void button7_Click(object sender, EventArgs e)
         {
              
 
@@ -235,7 +240,7 @@ namespace TALTENIA.MineCraftController
         comboBox2.SelectedItem = "Survival";
         comboBox3.SelectedItem = "Default";
 
-        if (global::System.IO.File.Exists("craftbukkit.jar"))
+        if (File.Exists("craftbukkit.jar"))
         {
             bukkiton.Visible = true;
             bukkitoff.Visible = false;
@@ -246,7 +251,7 @@ namespace TALTENIA.MineCraftController
             bukkitoff.Visible = true;
         }
 
-        if (global::System.IO.File.Exists("world/uid.dat"))
+        if (File.Exists("world/uid.dat"))
         {
             worldon.Visible = true;
             worldoff.Visible = false;
@@ -262,8 +267,8 @@ namespace TALTENIA.MineCraftController
             {
             //Server Ayarlar Dosyası
             string pathserver = "server.properties";
-            global::System.IO.StreamReader srserver;
-            srserver = new global::System.IO.StreamReader(pathserver);
+            StreamReader srserver;
+            srserver = new StreamReader(pathserver);
             string a = srserver.ReadLine();
             string b = srserver.ReadLine();
             string c = srserver.ReadLine();
@@ -457,11 +462,11 @@ namespace TALTENIA.MineCraftController
 
 
                 //Bukkit Ayarlar Dosyası
-                 global::System.IO.StreamReader br;
+                 StreamReader br;
                  string line;
              try
              {
-                  br = new global::System.IO.StreamReader("ops.txt");
+                  br = new StreamReader("ops.txt");
                  
                  //set up a loop to read all the lines one by one
                  while ((line = br.ReadLine()) != null)
@@ -481,7 +486,7 @@ namespace TALTENIA.MineCraftController
 
             try
             {
-                br = new global::System.IO.StreamReader("banned-players.txt");
+                br = new StreamReader("banned-players.txt");
 
                 //set up a loop to read all the lines one by one
                 while ((line = br.ReadLine()) != null)
@@ -502,10 +507,10 @@ namespace TALTENIA.MineCraftController
             {
                 string path="plugins/";
                 listBox1.Items.Clear();
-                global::System.IO.DirectoryInfo n = new global::System.IO.DirectoryInfo(path);
-				global::System.IO.FileInfo[] files = n.GetFiles();
+                DirectoryInfo n = new DirectoryInfo(path);
+				FileInfo[] files = n.GetFiles();
 			
-				foreach (global::System.IO.FileInfo dosya in files)
+				foreach (FileInfo dosya in files)
 				{
 					string toplam = dosya.Name.ToString();
 		            int x = toplam.Length;
@@ -524,8 +529,8 @@ namespace TALTENIA.MineCraftController
             try
             {
                 // Make sure the required directories exist
-                global::System.IO.Directory.CreateDirectory("plugins");
-                global::System.IO.Directory.CreateDirectory("plugins/pasif");
+                Directory.CreateDirectory("plugins");
+                Directory.CreateDirectory("plugins/pasif");
             }
             catch
             {
@@ -536,10 +541,10 @@ namespace TALTENIA.MineCraftController
             {
                 string path="plugins/pasif/";
 				listBox1.Items.Clear();
-				global::System.IO.DirectoryInfo n = new global::System.IO.DirectoryInfo(path);
-				global::System.IO.FileInfo[] files = n.GetFiles();
+				DirectoryInfo n = new DirectoryInfo(path);
+				FileInfo[] files = n.GetFiles();
 			
-				foreach (global::System.IO.FileInfo dosya in files)
+				foreach (FileInfo dosya in files)
 				{
 					string toplam = dosya.Name.ToString();
 		            int x = toplam.Length;
@@ -560,20 +565,20 @@ namespace TALTENIA.MineCraftController
 
        
 
-        private void button12_Click(object sender, global::System.EventArgs e)
+        private void button12_Click(object sender, EventArgs e)
         {
             string td = "server.properties";
             try
             {
-              global::System.IO.File.Delete(td);
+              File.Delete(td);
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show(td+" Kullanılıyor !");
+                MessageBox.Show(td+" Kullanılıyor !");
             }
         }
 
-    private void button17_Click(object sender, global::System.EventArgs e)
+    private void button17_Click(object sender, EventArgs e)
         {
             if(!LaunchButton.Enabled)
             {
@@ -588,19 +593,19 @@ namespace TALTENIA.MineCraftController
             try
             {
               try{
-              global::System.IO.Directory.Delete(directoryname,true);
+              Directory.Delete(directoryname,true);
              
               
               }
               catch{}
               try{
-              global::System.IO.Directory.Delete(directorynether,true);
+              Directory.Delete(directorynether,true);
               }
               catch{}
               
               try
               {
-              global::System.IO.Directory.Delete(directoryend,true);
+              Directory.Delete(directoryend,true);
               }
               catch{}
               
@@ -611,7 +616,7 @@ namespace TALTENIA.MineCraftController
             }
 
 
-            if(global::System.IO.File.Exists("world/uid.dat"))
+            if(File.Exists("world/uid.dat"))
             {
                 worldon.Visible = true;
                 worldoff.Visible = false;
@@ -624,13 +629,13 @@ namespace TALTENIA.MineCraftController
 
         }
 
-        private void button18_Click(object sender, global::System.EventArgs e)
+        private void button18_Click(object sender, EventArgs e)
         {
-            global::System.Windows.Forms.Label bukkitcopyright=new global::System.Windows.Forms.Label();
+            Label bukkitcopyright=new Label();
             try
             {
 
-                global::System.Diagnostics.Process.Start("bin/minecraftsp.exe");
+                Process.Start("bin/minecraftsp.exe");
             }
             catch
             {
@@ -638,13 +643,13 @@ namespace TALTENIA.MineCraftController
             } 
         }
 
-        private void button14_Click(object sender, global::System.EventArgs e)
+        private void button14_Click(object sender, EventArgs e)
         {
             try
             {
                 // Make sure the required directories exist
-                global::System.IO.Directory.CreateDirectory("plugins");
-                global::System.IO.Directory.CreateDirectory("plugins/pasif");
+                Directory.CreateDirectory("plugins");
+                Directory.CreateDirectory("plugins/pasif");
             }
             catch
             {
@@ -655,12 +660,12 @@ namespace TALTENIA.MineCraftController
             {
               
                 string plug = this.listBox5.SelectedItem.ToString();
-                global::System.IO.File.Copy("plugins/pasif/"+ plug, "plugins/" + plug);
+                File.Copy("plugins/pasif/"+ plug, "plugins/" + plug);
                 listBox5.Items.Remove(plug);
                 listBox4.Items.Add(plug);
                 
 
-                global::System.IO.File.Delete("plugins/pasif/" + plug);
+                File.Delete("plugins/pasif/" + plug);
               
                 
                 
@@ -668,40 +673,40 @@ namespace TALTENIA.MineCraftController
                             
 
                                         
-                global::System.IO.File.Delete("plugins/pasif/"+ plug);
+                File.Delete("plugins/pasif/"+ plug);
                                         
 
                                          
-                global::System.IO.File.Delete("plugins/pasif/"+ plug);
+                File.Delete("plugins/pasif/"+ plug);
                                         
 
                                               
-                global::System.IO.File.Delete("plugins/pasif/"+ plug);
+                File.Delete("plugins/pasif/"+ plug);
                                         
 
                                               
-                global::System.IO.File.Delete("plugins/pasif/"+ plug);
+                File.Delete("plugins/pasif/"+ plug);
                                         
 
                                               
-                 global::System.IO.File.Delete("plugins/pasif/"+ plug);
+                 File.Delete("plugins/pasif/"+ plug);
                                         
             }
             catch
             {
                 // Nothing selected, or the plugin is already in the other folder.
-                global::System.Windows.Forms.MessageBox.Show("Eklenti Taşınamadı ! (Could not move the plugin!)");
+                MessageBox.Show("Eklenti Taşınamadı ! (Could not move the plugin!)");
             }
 
         }
 
-   private void button15_Click(object sender, global::System.EventArgs e)
+   private void button15_Click(object sender, EventArgs e)
         {
             try
             {
                 // Make sure the required directories exist
-                global::System.IO.Directory.CreateDirectory("plugins");
-                global::System.IO.Directory.CreateDirectory("plugins/pasif");
+                Directory.CreateDirectory("plugins");
+                Directory.CreateDirectory("plugins/pasif");
             }
             catch
             {
@@ -712,49 +717,49 @@ namespace TALTENIA.MineCraftController
             {
               
                 string plug = this.listBox4.SelectedItem.ToString();
-                global::System.IO.File.Copy("plugins/"+ plug,"plugins/pasif/" + plug);
+                File.Copy("plugins/"+ plug,"plugins/pasif/" + plug);
                 listBox4.Items.Remove(plug);
                 listBox5.Items.Add(plug);
 
                                  ///PASİFE ÇEKİYOR
-                global::System.IO.File.Delete("plugins/" + plug);
+                File.Delete("plugins/" + plug);
                
                
                                   
-                global::System.IO.File.Delete("plugins/"+ plug);
+                File.Delete("plugins/"+ plug);
                                         
 
                                          
-                global::System.IO.File.Delete("plugins/"+ plug);
+                File.Delete("plugins/"+ plug);
                                         
 
                                               
-                global::System.IO.File.Delete("plugins/"+ plug);
+                File.Delete("plugins/"+ plug);
                                         
 
                                               
-                global::System.IO.File.Delete("plugins/"+ plug);
+                File.Delete("plugins/"+ plug);
                                         
 
                                               
-                 global::System.IO.File.Delete("plugins/"+ plug);
+                 File.Delete("plugins/"+ plug);
                                         
                
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Eklenti Taşınamadı ! (Could not move the plugin!)");
+                MessageBox.Show("Eklenti Taşınamadı ! (Could not move the plugin!)");
             }
 
         }
-     private void button21_Click(object sender, global::System.EventArgs e)
+     private void button21_Click(object sender, EventArgs e)
         {
             try
             {
                 string plug = this.listBox5.SelectedItem.ToString();
                               
                                 
-                                global::System.IO.File.Delete("plugins/pasif/" + plug);
+                                File.Delete("plugins/pasif/" + plug);
                                 listBox5.Items.Remove(plug);
 
             }
@@ -764,7 +769,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-     private void comboBox1_SelectedIndexChanged(object sender, global::System.EventArgs e)
+     private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if(comboBox1.SelectedItem == "Peaceful")
             {
@@ -787,7 +792,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-   private void comboBox2_SelectedIndexChanged(object sender, global::System.EventArgs e)
+   private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {        
              if(comboBox2.SelectedItem == "Survival")
             {
@@ -800,7 +805,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-     private void comboBox3_SelectedIndexChanged(object sender, global::System.EventArgs e)
+     private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
         {
             if(comboBox3.SelectedItem == "Default")
             {
@@ -813,12 +818,12 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-     private void tabPage1_Click(object sender, global::System.EventArgs e)
+     private void tabPage1_Click(object sender, EventArgs e)
         {
 
         }
 
-     private void button1_Click(object sender, global::System.EventArgs e)
+     private void button1_Click(object sender, EventArgs e)
         {
             if(label41.Text=="1")
             {
@@ -828,14 +833,14 @@ namespace TALTENIA.MineCraftController
               
         }
 
-     private void button3_Click(object sender, global::System.EventArgs e)
+     private void button3_Click(object sender, EventArgs e)
      {
          
 
 
          try
          {
-             global::System.IO.Directory.CreateDirectory("backup");
+             Directory.CreateDirectory("backup");
              // Copy the directories
 
              bool Results1 = CopyDirectory("world/", "backup/world", true);
@@ -846,13 +851,13 @@ namespace TALTENIA.MineCraftController
          catch 
          {
 
-             global::System.Windows.Forms.MessageBox.Show("Failed");
+             MessageBox.Show("Failed");
 
          }
 
          }
 
-    private void button10_Click(object sender, global::System.EventArgs e)
+    private void button10_Click(object sender, EventArgs e)
         {
             if(label41.Text=="1")
             {
@@ -870,7 +875,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-    private void label47_Click(object sender, global::System.EventArgs e)
+    private void label47_Click(object sender, EventArgs e)
         {
 
         }
@@ -878,13 +883,13 @@ namespace TALTENIA.MineCraftController
      private void firsttime()
         {
 
-            if (global::System.IO.File.Exists("server.properties"))
+            if (File.Exists("server.properties"))
             {
             try
             {
                 //First Time Create Worlds
-                global::System.IO.Directory.CreateDirectory("world");
-                global::System.IO.Directory.CreateDirectory("world/players");
+                Directory.CreateDirectory("world");
+                Directory.CreateDirectory("world/players");
             }
             catch
             {
@@ -922,14 +927,14 @@ namespace TALTENIA.MineCraftController
 
                
 
-                global::System.IO.StreamWriter wstream;
-                global::System.Windows.Forms.SaveFileDialog sdialog = new global::System.Windows.Forms.SaveFileDialog();
+                StreamWriter wstream;
+                SaveFileDialog sdialog = new SaveFileDialog();
                 try
                 {
-                    wstream = new global::System.IO.StreamWriter("server.properties");
+                    wstream = new StreamWriter("server.properties");
                     for (int i = 0; i < listBox7.Items.Count; i++)
                     {
-                        wstream.WriteLine(global::System.Convert.ToString(listBox7.Items[i]));
+                        wstream.WriteLine(Convert.ToString(listBox7.Items[i]));
 
                     }
                     wstream.Close();
@@ -938,15 +943,15 @@ namespace TALTENIA.MineCraftController
                 }
                 catch
                 {
-                    global::System.Windows.Forms.MessageBox.Show("Server Çalıştırılamıyor ! (Can't launch the server!)");
+                    MessageBox.Show("Server Çalıştırılamıyor ! (Can't launch the server!)");
                     return;
                 }
 
                 //Create World Manual
                 try
                 {
-                global::System.IO.Directory.CreateDirectory("world");
-                global::System.IO.Directory.CreateDirectory("world/players");
+                Directory.CreateDirectory("world");
+                Directory.CreateDirectory("world/players");
                 }
                 catch
                 {
@@ -957,18 +962,18 @@ namespace TALTENIA.MineCraftController
 
         }
 
-        private void button11_Click(object sender, global::System.EventArgs e)
+        private void button11_Click(object sender, EventArgs e)
         {
             try{
             SendCommand("op " + ConnectedPlayersListBox.Items[ConnectedPlayersListBox.SelectedIndex]);
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi (Player is not selected !");
+                MessageBox.Show("Oyuncu Seçilmedi (Player is not selected !");
             }
         }
 
-        private void button13_Click(object sender, global::System.EventArgs e)
+        private void button13_Click(object sender, EventArgs e)
         {
             try
             {
@@ -976,11 +981,11 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi (Player is not selected !");
+                MessageBox.Show("Oyuncu Seçilmedi (Player is not selected !");
             }
         }
 
-        private void button10_Click_1(object sender, global::System.EventArgs e)
+        private void button10_Click_1(object sender, EventArgs e)
         {
             try
             {
@@ -989,11 +994,11 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi (Player is not selected !");
+                MessageBox.Show("Oyuncu Seçilmedi (Player is not selected !");
             }
         }
 
-        private void button19_Click(object sender, global::System.EventArgs e)
+        private void button19_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1002,21 +1007,21 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi (Player is not selected !");
+                MessageBox.Show("Oyuncu Seçilmedi (Player is not selected !");
             }
         }
 
-     private void button20_Click(object sender, global::System.EventArgs e)
+     private void button20_Click(object sender, EventArgs e)
         {
             SendCommand(new[] { "Saat Belirleyin(Set Time) :" }, "time set");
         }
 
-        private void button23_Click(object sender, global::System.EventArgs e)
+        private void button23_Click(object sender, EventArgs e)
         {
             SendCommand(new[] { "0 = Peaceful(Barışcıl), 1 = Easy(kolay), 2 = Normal,3 = Hard(zor) Rakkam Girin" }, "difficulty ");
         }
 
-        private void button23_Click_1(object sender, global::System.EventArgs e)
+        private void button23_Click_1(object sender, EventArgs e)
         {
             try
             {
@@ -1028,7 +1033,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-        private void button24_Click(object sender, global::System.EventArgs e)
+        private void button24_Click(object sender, EventArgs e)
         {
             try{
             string cicibebe = this.ConnectedPlayersListBox.SelectedItem.ToString();
@@ -1037,13 +1042,13 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
             }
 
 
         }
 
-        private void button25_Click(object sender, global::System.EventArgs e)
+        private void button25_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1053,21 +1058,21 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
             }
         }
 
-     private void WhiteListBox_SelectedIndexChanged(object sender, global::System.EventArgs e)
+     private void WhiteListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }
 
-    private void TheFolderBrowserDialog_HelpRequest(object sender, global::System.EventArgs e)
+    private void TheFolderBrowserDialog_HelpRequest(object sender, EventArgs e)
         {
 
         }
 
-    private void kickToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+    private void kickToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1081,7 +1086,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-        private void addOpToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+        private void addOpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1093,7 +1098,7 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
             }
             }
             catch
@@ -1102,7 +1107,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-        private void removeOpToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+        private void removeOpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1113,7 +1118,7 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
             }
             }
             catch
@@ -1121,7 +1126,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-        private void creativeToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+        private void creativeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1130,11 +1135,11 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
             }
         }
 
-        private void survivalToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+        private void survivalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1143,11 +1148,11 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
             }
         }
 
-        private void addToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+        private void addToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1157,11 +1162,11 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
             }
         }
 
-        private void removeToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+        private void removeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try{
             string vardirbunda = this.WhiteListBox.SelectedItem.ToString();
@@ -1170,11 +1175,11 @@ namespace TALTENIA.MineCraftController
             }
             catch
             {
-                global::System.Windows.Forms.MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
+                MessageBox.Show("Oyuncu Seçilmedi , Player is not selected.");
             }
         }
 
-        private void expToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+        private void expToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1186,11 +1191,11 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-        private void pMToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+        private void pMToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
-            global::System.Collections.Generic.Dictionary<string, string> x = new global::System.Collections.Generic.Dictionary<string, string>();
+            Dictionary<string, string> x = new Dictionary<string, string>();
             x.Add("Player", (string)this.ConnectedPlayersListBox.Items[ConnectedPlayersListBox.SelectedIndex]);
             SendCommand(new[] { "Player", "Message" }, x, "tell");
             }
@@ -1199,7 +1204,7 @@ namespace TALTENIA.MineCraftController
             }
         }
 
-        private void banToolStripMenuItem1_Click(object sender, global::System.EventArgs e)
+        private void banToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1212,7 +1217,7 @@ namespace TALTENIA.MineCraftController
             {}
         }
 
-        private void unBanToolStripMenuItem_Click(object sender, global::System.EventArgs e)
+        private void unBanToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try{
             string ha = this.ConnectedPlayersListBox.SelectedItem.ToString();
