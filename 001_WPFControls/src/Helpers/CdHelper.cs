@@ -65,7 +65,7 @@ namespace WPFControls.Helpers
                 string prop = "IsEnabled";
                 // These controls animate CdEnable instead of IsEnabled, so the cooldown is kept
                 // separate from their own enabled state.
-                if (sender is CustomButton btn || sender is CustomSliderCheckBox)
+                if (sender is CustomButton || sender is CustomSliderCheckBox)
                 {
                     prop = "CdEnable";
                 }

@@ -85,7 +85,7 @@ namespace WPFControls.Helpers
 			if (scrollViewer.ScrollableHeight > 0 && scrollViewer.VerticalOffset >= scrollViewer.ScrollableHeight)
 			{
 				///先看看是否有command绑定
-				var command = GetScrollToBottom(sender as ScrollViewer);
+				var command = GetScrollToBottom(scrollViewer);
 				if (command == null) return;
 				if (!command.CanExecute(null)) return;
 

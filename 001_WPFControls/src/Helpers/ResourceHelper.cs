@@ -31,7 +31,8 @@ namespace WPFControls.Helpers
         private static string GetRelativeResourcePath(string origin)
         {
             var tmp = origin.Replace(packPrefix, "");
-            // For the same URI this gives "a.png", the key looked up in the resource set.
+            // For "pack://application:,,,/Asm;component/a.png" this gives "a.png", the key looked up
+            // in the resource set.
             return Regex.Replace(tmp, componentPattern, "").TrimStart('/');
         }
 

@@ -41,7 +41,7 @@ namespace WPFControls.Controls.CustomCheckBox
 
         public CustomSliderCheckBox()
         {
-            this.Checked += (obj, sender) =>
+            this.Checked += (sender, e) =>
             {
                 if (this.IsFocused)
                 {
@@ -52,7 +52,7 @@ namespace WPFControls.Controls.CustomCheckBox
                     CheckAnimation = CheckAnimationType.NoAnimationChecked;
                 }
             };
-            this.Unchecked += (sender, obj) =>
+            this.Unchecked += (sender, e) =>
             {
                 // Reached when CheckAnimation still holds NoAnimationUnChecked, its default. The
                 // value passes through UnChecked first, so the focus test below always sets it

@@ -16,8 +16,7 @@ namespace WPFControls.Controls.CustomControls
         event DragStartedEventHandler DragStarted;
 
         /// <summary>
-        /// Occurs when the Thumb loses mouse capture and control
-        /// is reset to its HandleDragStarted state.
+        /// Occurs when the Thumb loses mouse capture.
         /// </summary>
         event DragCompletedEventHandler DragCompleted;
 

@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WPFControls.Controls.CustomButton;
-using FocusNavigationDirection = System.Windows.Input.FocusNavigationDirection;
-using TraversalRequest = System.Windows.Input.TraversalRequest;
 
 namespace WPFControls.Controls.CustomTextBox
 {
@@ -74,7 +72,7 @@ namespace WPFControls.Controls.CustomTextBox
         public void ClearBox()
         {
             searchBox.Text = string.Empty;
-            HandleComponent(false);
+            ShowCloseButton(false);
 
             if (AutoSearch)
             {
@@ -85,10 +83,10 @@ namespace WPFControls.Controls.CustomTextBox
         /// <summary>
         /// Exactly one of the close and search buttons is visible.
         /// </summary>
-        private void HandleComponent(bool closeBtnEnable)
+        private void ShowCloseButton(bool closeBtnVisible)
         {
-            closeBtn.Visibility = closeBtnEnable ? Visibility.Visible : Visibility.Collapsed;
-            searchBtn.Visibility = !closeBtnEnable ? Visibility.Visible : Visibility.Collapsed;
+            closeBtn.Visibility = closeBtnVisible ? Visibility.Visible : Visibility.Collapsed;
+            searchBtn.Visibility = !closeBtnVisible ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void OnSearchBoxTextChanged(object sender, TextChangedEventArgs e)
@@ -124,7 +122,7 @@ namespace WPFControls.Controls.CustomTextBox
         private void Search()
         {
             DoSearch?.Invoke(searchBox.Text);
-            HandleComponent(!string.IsNullOrEmpty(searchBox.Text));
+            ShowCloseButton(!string.IsNullOrEmpty(searchBox.Text));
 
             TraversalRequest request = new TraversalRequest(FocusNavigationDirection.Previous);
             request.Wrapped = true;
@@ -144,7 +142,7 @@ namespace WPFControls.Controls.CustomTextBox
             // DoClose receives the text before it is cleared.
             DoClose?.Invoke(searchBox.Text);
             searchBox.Text = string.Empty;
-            HandleComponent(false);
+            ShowCloseButton(false);
         }
     }
 }

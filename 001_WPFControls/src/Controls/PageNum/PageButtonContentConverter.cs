@@ -26,14 +26,14 @@ namespace WPFControls.Controls.PageNum
                 {
                     if (int.TryParse(parameter?.ToString(), out offset))
                     {
-                        if (selectIndex < 3)
+                        if (selectIndex < PageNumControl.MIN_VALUE + PageNumControl.BORD_OFFSET)
                         {
-                            selectIndex = 3;
+                            selectIndex = PageNumControl.MIN_VALUE + PageNumControl.BORD_OFFSET;
                         }
 
-                        if (selectIndex > totalPage - 2)
+                        if (selectIndex > totalPage - PageNumControl.BORD_OFFSET)
                         {
-                            selectIndex = totalPage - 2;
+                            selectIndex = totalPage - PageNumControl.BORD_OFFSET;
                         }
 
                         return (selectIndex + offset).ToString();

@@ -223,16 +223,14 @@ namespace WPFControls.Controls.Panel
   /// </summary>
   private double clamp(double value, double min, double max)
   {
-          double result;
-          if ((value > min))
+          if (value > min)
           {
-              result = Math.Min(value, max);
+              return Math.Min(value, max);
           }
           else
           {
-              result = min;
+              return min;
           }
-          return result;
    }
 
     public void SetHorizontalOffset(double offset)
@@ -267,10 +265,10 @@ namespace WPFControls.Controls.Panel
       double oldExtentHeight = m_extentHeght;
 
       // Get the generator position of the first visible data item
-      ItemsControl itemsControlPtr = ItemsControl.GetItemsOwner(this);
-      if (null != itemsControlPtr && null != itemsControlPtr.Items)
+      ItemsControl itemsControl = ItemsControl.GetItemsOwner(this);
+      if (null != itemsControl && null != itemsControl.Items)
       {
-        int totalItemCount = itemsControlPtr.Items.Count;
+        int totalItemCount = itemsControl.Items.Count;
         // Example: viewport 450, ItemWidth 100 gives 4 per row; 10 items give 3 rows. At least one
         // item per row is kept even when the viewport is narrower than a cell.
         int itemCountInOneLine = Math.Max((int)(ViewportWidth / ItemWidth), 1);
@@ -285,7 +283,7 @@ namespace WPFControls.Controls.Panel
 
         // The extra row covers rows that are only partly visible at the top and bottom. Example:
         // viewport 50, ItemHeight 20 gives 3 + 1 = 4 rows.
-        int lineCount = (int)Math.Ceiling((double)ViewportHeight / ItemHeight) + 1;
+        int lineCount = (int)Math.Ceiling(ViewportHeight / ItemHeight) + 1;
         m_extentHeght = totalLineCount * ItemHeight;
 
         //修正偏移量
@@ -323,9 +321,9 @@ namespace WPFControls.Controls.Panel
           int childIndex = (startPos.Offset == 0) ? startPos.Index : startPos.Index + 1;
           using (generator.StartAt(startPos, GeneratorDirection.Forward, true))
           {
-            int maxChildIndex = _firstIndex + _showCount;
+            int endItemIndex = _firstIndex + _showCount;
             Size childConstraint = new Size(ItemWidth, ItemHeight);
-            for (int itemIndex = _firstIndex; itemIndex < maxChildIndex; ++itemIndex, ++childIndex)
+            for (int itemIndex = _firstIndex; itemIndex < endItemIndex; ++itemIndex, ++childIndex)
             {
               bool bNewlyRealized = false;
               // New containers are inserted at childIndex so InternalChildren stays in item order.
@@ -380,7 +378,7 @@ namespace WPFControls.Controls.Panel
     /// not shift the children not yet visited. Child i maps to GeneratorPosition(i, 0) because
     /// children are kept in the generator's realized order.
     /// </summary>
-    private void cleanUpItems(int firstVisibleChildIndex, int lastVisibleChildIndex)
+    private void cleanUpItems(int firstVisibleItemIndex, int lastVisibleItemIndex)
     {
       UIElementCollection children = this.InternalChildren;
       IItemContainerGenerator generator = this.ItemContainerGenerator;
@@ -389,7 +387,7 @@ namespace WPFControls.Controls.Panel
       {
         GeneratorPosition childGeneratorPos = new GeneratorPosition(i, 0);
         int itemIndex = generator.IndexFromGeneratorPosition(childGeneratorPos);
-        if (itemIndex < firstVisibleChildIndex || itemIndex > lastVisibleChildIndex)
+        if (itemIndex < firstVisibleItemIndex || itemIndex > lastVisibleItemIndex)
         {
           // A child the generator no longer knows is removed only from the visual children.
           if (itemIndex >= 0)
