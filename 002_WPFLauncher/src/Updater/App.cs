@@ -55,13 +55,13 @@ namespace Updater
                 {
                     if (Singleton<UpdateManager>.Instance.IsRunLauncher())
                     {
-                        bool deletedSuccess = false;
+                        bool launcherExited = false;
                         // Waits up to 100 × 100 ms, about 10 seconds, for the launcher to exit.
                         for (int i = 0; i < 100; i++)
                         {
                             if (!Singleton<UpdateManager>.Instance.IsRunLauncher())
                             {
-                                deletedSuccess = true;
+                                launcherExited = true;
                                 break;
                             }
 
@@ -70,7 +70,7 @@ namespace Updater
 
                         // The launcher is still running after the wait, so the update check is
                         // skipped.
-                        if (!deletedSuccess)
+                        if (!launcherExited)
                         {
                             Singleton<UpdateManager>.Instance.OnInstallComplate();
                             return;

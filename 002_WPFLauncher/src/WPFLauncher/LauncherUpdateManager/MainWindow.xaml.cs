@@ -116,11 +116,11 @@ namespace WPFLauncher.LauncherUpdateManager
             string _path = "pack://application:,,,/Resource";
 
             // End is exclusive, so this is frames 1 to 115, played over 115 * 50 = 5750 ms.
-            string[] _images = GetImgList(_path + "/Bg/", 1, BG_END);
+            string[] _images = GetImgList(_path + "/Bg/", START, BG_END);
             BgAnimation = new AnimationHandler(bg, _images, _images.Length * ONEFRAMEMS);
 
             // Frames 1 to 34, played over 34 * 50 = 1700 ms.
-            _images = GetImgList(_path + "/LoopAnimation/", 1, LOOP_END);
+            _images = GetImgList(_path + "/LoopAnimation/", START, LOOP_END);
             // Both handlers draw into the same bg image, so the loop below runs them one after the
             // other.
             LoopAnimation = new AnimationHandler(bg, _images, _images.Length * ONEFRAMEMS);

@@ -62,12 +62,12 @@ namespace WPFLauncher.Manager
             var currSwitch = Switch;
 
             // 如果加入了灰度服务器，则访问灰度列表
-            if (Graylist.Any(x => x.Type == 2))
+            if (Graylist.Any(x => x.Type == (int)GrayType.SERVER))
             {
                 Logger.Default.Debug("访问灰度服务器");
                 // Temporary override, restored below. GRAY never matches the early return, so the
                 // restore is always reached.
-                Switch = "GRAY";
+                Switch = GRAY;
             }
 
             // 取当前配置

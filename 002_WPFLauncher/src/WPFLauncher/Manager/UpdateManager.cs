@@ -406,7 +406,7 @@ namespace WPFLauncher.Manager
                 // separator.
                 string destination = tempPath + filePath;
 
-                Logger.Default.Debug("Start copying " + source, new object[0]);
+                Logger.Default.Debug("Start copying " + source);
 
                 // An entry that is neither a folder nor a file is skipped and does not fail the
                 // copy.
@@ -485,17 +485,17 @@ namespace WPFLauncher.Manager
             // to exit.
             if (IsRunLauncher() || IsUpdating())
             {
-                bool isRemoveSuccess = false;
+                bool othersExited = false;
                 for (int i = 0; i < 100; i++)
                 {
                     if (!IsRunLauncher() && !IsUpdating())
                     {
-                        isRemoveSuccess = true;
+                        othersExited = true;
                         break;
                     }
                     Thread.Sleep(100);
                 }
-                if (!isRemoveSuccess)
+                if (!othersExited)
                 {
                     // On timeout the error is only reported; no process is killed here.
                     OnError(UpdateManagerDefine.ERROR_LAUNCHER_RUNNING, "Can not kill launcher or Updater!");
@@ -716,7 +716,6 @@ namespace WPFLauncher.Manager
             string[] urlArr = m_versionDict[lowestMainVersion].Url.Split('/');
 
             string fileName = urlArr[urlArr.Length - 1];
-            string filePath = m_dataPosition + fileName;
             int ret = Shell.Unzip(m_dataPosition + fileName, m_dataPosition);
 
             if (ret != 0)
@@ -738,7 +737,7 @@ namespace WPFLauncher.Manager
 
             try
             {
-                Process pro = Process.Start(processStart);
+                Process.Start(processStart);
                 // Process.Start does not wait, so this process exits as soon as the installer has
                 // started.
                 DoShutdown();
@@ -883,7 +882,7 @@ namespace WPFLauncher.Manager
 
                     if (!(CmdArg.Length > 0 && CmdArg[0] == "running_update"))
                     {
-                        CustomMessageBox.ShowOK((Window)Singleton<PatchDownloadManager>.Instance.updateView,
+                        CustomMessageBox.ShowOK(Singleton<PatchDownloadManager>.Instance.updateView,
                             Singleton<UpdateManager>.Instance.errorMsg[errorCode], "",
                             Singleton<ResourceManager>.Instance.GetString("UPDATE/OK"), "");
                     }
@@ -928,9 +927,9 @@ namespace WPFLauncher.Manager
             string versionListUrl = Singleton<ConfigManager>.Instance.UpdateQA.UpdateVersionUrl;
             //灰度模式
             if (Singleton<ConfigManager>.Instance.SwitchConfigUrl.Graylist
-                .Any(x => x.Type == 1 && x.EffectiveTime < TimeHelper.GetUNIXTimeStamp() && x.Deadline > TimeHelper.GetUNIXTimeStamp()))
+                .Any(x => x.Type == (int)GrayType.PATCH && x.EffectiveTime < TimeHelper.GetUNIXTimeStamp() && x.Deadline > TimeHelper.GetUNIXTimeStamp()))
             {
-                // Any Type 1 graylist entry whose time window contains the current time switches
+                // Any PATCH graylist entry whose time window contains the current time switches
                 // to the gray version list.
                 versionListUrl = Singleton<ConfigManager>.Instance.UpdateQA.GrayVersionUrl;
             }
@@ -1139,8 +1138,8 @@ namespace WPFLauncher.Manager
 
         private bool CreateNotifyMutex()
         {
-            // i only numbers these log lines.
-            Logger.Default.Debug("Create " + i++);
+            // m_createNotifyCount only numbers these log lines.
+            Logger.Default.Debug("Create " + m_createNotifyCount++);
 
             bool bNotifyCreateOk = false;
             string sNotifyKey = "gz_zenvalor_minecraft_launcher_cn_notify_mutex";
@@ -1155,7 +1154,7 @@ namespace WPFLauncher.Manager
             return bNotifyCreateOk;
         }
 
-        int i;
+        int m_createNotifyCount;
         /// <summary>
         /// 更新结束
         /// </summary>
